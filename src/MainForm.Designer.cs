@@ -1285,8 +1285,6 @@ namespace DalroTix
             // 
             this.fixed_imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("fixed_imageList.ImageStream")));
             this.fixed_imageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.fixed_imageList.Images.SetKeyName(0, "telecamera.png");
-            this.fixed_imageList.Images.SetKeyName(1, "SceneSplit.png");
             // 
             // main_toolStripContainer
             // 

@@ -138,7 +138,7 @@ namespace DalroTix
 
         public static string GetPath(string filename)
         {
-            int index = filename.LastIndexOf("\\");
+            int index = filename.LastIndexOfAny(new char[] { '\\', '/' });
             if(index>=0 && index<filename.Length)
                 return filename.Substring(0,index+1);
             return filename;
@@ -146,7 +146,7 @@ namespace DalroTix
 
         public static string GetFilename(string path)
         {      
-            int index = path.LastIndexOf("\\");
+            int index = path.LastIndexOfAny(new char[] { '\\', '/' });
             if (index >= 0 && index < path.Length)
                 path = path.Substring(index + 1); ;
             return path;
@@ -154,7 +154,7 @@ namespace DalroTix
 
         public static string GetFilenameNoExtension(string path)
         {
-            int index = path.LastIndexOf("\\");
+            int index = path.LastIndexOfAny(new char[] { '\\', '/' });
             if (index >= 0 && index < path.Length)
                 path = path.Substring(index + 1);
             index = path.LastIndexOf(".");

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace VSDSupport.VisualCreator
+{
+    public class VisualModelPosition
+    {
+        public string Name = "";
+        public float X, Y, Z;
+        public float Rotation;
+        public bool Selected;
+    }
+
+    public class VisualModel
+    {
+        public string Name = "";
+        public string Filename = "";
+        /// <summary>Metres per ground unit.</summary>
+        public float StageSize = 1;
+        public List<VisualModelPosition> Positions = new List<VisualModelPosition>();
+
+        public VisualModelPosition GetPosition(string name)
+        {
+            return Positions.Find(p => p.Name == name);
+        }
+
+        /// <summary>
+        /// The position file (.pos) is XML of the position list.
+        /// </summary>
+        public void SavePositions(string filename)
+        {
+            using (FileStream stream = new FileStream(filename, FileMode.Create))
+            {
+                new XmlSerializer(typeof(List<VisualModelPosition>)).Serialize(stream, Positions);
+            }
+        }
+
+        public void LoadPositions(string filename)
+        {
+            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                Positions = (List<VisualModelPosition>)new XmlSerializer(typeof(List<VisualModelPosition>)).Deserialize(stream);
+            }
+        }
+    }
+
+    public class VisualModelCollection : List<VisualModel>
+    {
+        public int GetModelIndex(string name)
+        {
+            return FindIndex(m => m.Name == name);
+        }
+    }
+
+    /// <summary>
+    /// A show: its script, music, effect manager and models. Saved as XML (.vsc).
+    /// </summary>
+    public class VisualCreatorProject
+    {
+        public string Name = "";
+        public string MusicFilename = "";
+        public string EffectManagerFilename = "";
+        public VisualScript Script = new VisualScript();
+        public VisualModelCollection Models = new VisualModelCollection();
+
+        public string ToXml()
+        {
+            StringWriter writer = new StringWriter();
+            new XmlSerializer(typeof(VisualCreatorProject)).Serialize(writer, this);
+            return writer.ToString();
+        }
+
+        public static VisualCreatorProject FromXml(string xml)
+        {
+            return (VisualCreatorProject)new XmlSerializer(typeof(VisualCreatorProject)).Deserialize(new StringReader(xml));
+        }
+
+        public void Save(string filename)
+        {
+            File.WriteAllText(filename, ToXml());
+        }
+
+        public static VisualCreatorProject Load(string filename)
+        {
+            return FromXml(File.ReadAllText(filename));
+        }
+    }
+
+    public class CreatorSceneCueDescriptor
+    {
+        public bool selected;
+        public int startTime;
+        public int cueIndex;
+    }
+
+    public class CreatorSceneDescriptor
+    {
+        public string name = "";
+        public bool selected;
+        public Bitmap snapshot;
+        public int startTime;
+        public int duration;
+        public List<CreatorSceneCueDescriptor> cues = new List<CreatorSceneCueDescriptor>();
+    }
+
+    public class CreatorEffectDescriptor
+    {
+        public string effectName = "";
+        public string effectRef = "";
+        public string effectPft = "";
+        public string custom1 = "";
+        public string custom2 = "";
+        public string effectDescription = "";
+    }
+
+    /// <summary>
+    /// The effect manager file (.efx) is XML of the descriptor list.
+    /// </summary>
+    public class CreatorEffectManager
+    {
+        public List<CreatorEffectDescriptor> Descriptors = new List<CreatorEffectDescriptor>();
+
+        public void Load(string filename)
+        {
+            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                Descriptors = (List<CreatorEffectDescriptor>)new XmlSerializer(typeof(List<CreatorEffectDescriptor>)).Deserialize(stream);
+            }
+        }
+
+        public CreatorEffectDescriptor GetDescriptorFromEffectName(string name)
+        {
+            return Descriptors.Find(d => d.effectName == name);
+        }
+    }
+}
