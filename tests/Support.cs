@@ -37,8 +37,11 @@ namespace DalroTix.Tests
             Call(target, handler, target, EventArgs.Empty);
         }
 
-        /// <summary>Answers the next modal window (a message box or a dialog) with the result.</summary>
-        public static void AnswerNextDialog(DialogResult result)
+        /// <summary>
+        /// Answers the next modal window (a message box or a dialog) with the result, after
+        /// handing it to inspect.
+        /// </summary>
+        public static void AnswerNextDialog(DialogResult result, Action<Form> inspect = null)
         {
             Timer timer = new Timer { Interval = 200 };
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
@@ -48,6 +51,7 @@ namespace DalroTix.Tests
                 if (dialog != null)
                 {
                     timer.Stop();
+                    inspect?.Invoke(dialog);
                     dialog.DialogResult = result;
                 }
             };

@@ -80,12 +80,18 @@ namespace VSDSupport.VisualCreator
 
         public void Save(string filename)
         {
-            File.WriteAllText(filename, ToXml());
+            using (FileStream stream = new FileStream(filename, FileMode.Create))
+            {
+                new XmlSerializer(typeof(VisualCreatorProject)).Serialize(stream, this);
+            }
         }
 
         public static VisualCreatorProject Load(string filename)
         {
-            return FromXml(File.ReadAllText(filename));
+            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                return (VisualCreatorProject)new XmlSerializer(typeof(VisualCreatorProject)).Deserialize(stream);
+            }
         }
     }
 
