@@ -253,7 +253,7 @@ namespace DalroTix
                     outStr += seconds.ToString() + @"^";
                     outStr += frames.ToString() + @"^";
                     outStr += cue.GetAdditionalFieldValue("next") + @"^";
-                    outStr += cue.GetAdditionalFieldValue("event description") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("eventdescription") + @"^";
                     outStr += cue.GetAdditionalFieldValue("pft") + @"^";
                     outStr += cue.GetAdditionalFieldValue("addr") + @"^";
                     outStr += cue.GetAdditionalFieldValue("cghz") + @"^";
@@ -316,7 +316,7 @@ namespace DalroTix
                     outStr += seconds.ToString() + @"^";
                     outStr += frames.ToString() + @"^";
                     outStr += cue.GetAdditionalFieldValue("next") + @"^";
-                    outStr += cue.GetAdditionalFieldValue("event description") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("eventdescription") + @"^";
                     outStr += cue.GetAdditionalFieldValue("pft") + @"^";
                     outStr += cue.GetAdditionalFieldValue("addr") + @"^";
                     outStr += cue.GetAdditionalFieldValue("cghz") + @"^";
@@ -326,7 +326,7 @@ namespace DalroTix
                     outStr += cue.Effects[k].Caliber + @"^";
                     outStr += cue.GetAdditionalFieldValue("type") + @"^";
                     outStr += Utilities.GetScriptDurationFromMillis(cue.Effects[k].Duration) + @"^";
-                    outStr += cue.GetAdditionalFieldValue("effect description") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("effectdescription") + @"^";
                     outStr += cue.GetAdditionalFieldValue("ref") + @"^";
                     outStr += cue.GetAdditionalFieldValue("mfg") + @"^";
                     outStr += cue.GetAdditionalFieldValue("magazine") + @"^";
@@ -380,7 +380,7 @@ namespace DalroTix
                     outStr += seconds.ToString() + @"^";
                     outStr += frames.ToString() + @"^";
                     outStr += cue.GetAdditionalFieldValue("next") + @"^";
-                    outStr += cue.GetAdditionalFieldValue("event description") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("eventdescription") + @"^";
                     // Beam rows always carry 1 in this field, where effect rows carry the cue's
                     // "pft" value.
                     outStr += @"1" + @"^";
@@ -392,7 +392,7 @@ namespace DalroTix
                     outStr += @"0" + @"^";
                     outStr += cue.GetAdditionalFieldValue("type") + @"^";
                     outStr += @"0" + @"^";
-                    outStr += cue.GetAdditionalFieldValue("effect description") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("effectdescription") + @"^";
                     outStr += cue.GetAdditionalFieldValue("ref") + @"^";
                     outStr += cue.GetAdditionalFieldValue("mfg") + @"^";
                     outStr += cue.GetAdditionalFieldValue("magazine") + @"^";
@@ -621,7 +621,7 @@ namespace DalroTix
                     fieldValues += ",'"+DoubleUpSingleQuote(cue.GetAdditionalFieldValue("next"))+"'";
 
                     // Event
-                    fieldValues += ",'"+DoubleUpSingleQuote(cue.GetAdditionalFieldValue("event description"))+"'";
+                    fieldValues += ",'"+DoubleUpSingleQuote(cue.GetAdditionalFieldValue("eventdescription"))+"'";
 
                     // ADDR
                     fieldValues += "," + GetNumberLiteral(GetNonEmptyNumber(cue.Effects[y].GetAdditionalFieldValue("addr")));
@@ -866,7 +866,9 @@ namespace DalroTix
                         CheckForColumn(reader, "POS") &&
                         CheckForColumn(reader, "QTY") &&
                         CheckForColumn(reader, "DUR") &&
-                        CheckForColumn(reader, "CAL"))
+                        CheckForColumn(reader, "CAL") &&
+                        reader["POS"].ToString().Length > 0 &&
+                        !(CheckForColumn(reader, "BEAM") && reader["BEAM"].ToString().StartsWith("beam(")))
                                                                                         {
                                                                                             VisualScriptCueEffect effect = new VisualScriptCueEffect();
 
@@ -1430,9 +1432,8 @@ namespace DalroTix
                             temp = GetEffectString(cueEffect, "custom7");
                             if (temp.Contains("LINE ON"))
                             {
-                                // Takes the first nine characters of custom7. This needs the text
-                                // to be at least nine long, which "LINE ON" alone is not.
-                                output += "," + temp.Substring(0, 9);
+                                // Takes at most the first nine characters of custom7.
+                                output += "," + Utilities.GetLimitedChars(temp, 9);
                                 temp = GetEffectString(cueEffect, "custom8");
                                 if (!string.IsNullOrEmpty(temp)) output += "," + temp;
                             }

@@ -58,6 +58,30 @@ namespace DalroTix.Tests
             timer.Start();
         }
 
+        /// <summary>Writes a 16-bit PCM .wav of the interleaved samples.</summary>
+        public static void WriteWav(string filename, int channels, int frequency, short[] samples)
+        {
+            using (BinaryWriter writer = new BinaryWriter(File.Create(filename)))
+            {
+                writer.Write("RIFF".ToCharArray());
+                writer.Write(36 + samples.Length * 2);
+                writer.Write("WAVEfmt ".ToCharArray());
+                writer.Write(16);
+                writer.Write((short)1);
+                writer.Write((short)channels);
+                writer.Write(frequency);
+                writer.Write(frequency * channels * 2);
+                writer.Write((short)(channels * 2));
+                writer.Write((short)16);
+                writer.Write("data".ToCharArray());
+                writer.Write(samples.Length * 2);
+                foreach (short sample in samples)
+                {
+                    writer.Write(sample);
+                }
+            }
+        }
+
         public static string TempFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "dalrotix-" + Guid.NewGuid().ToString("N"));

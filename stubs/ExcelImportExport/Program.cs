@@ -14,6 +14,14 @@ namespace ExcelImportExport
     {
         static int Main(string[] args)
         {
+            // Started with a Windows path ("<folder>\ExcelImportExport.exe"), Mono looks for the
+            // libraries beside the folder: look for them in the program's own folder.
+            string folder = Path.GetDirectoryName(Path.GetFullPath(Environment.GetCommandLineArgs()[0].Replace('\\', '/')));
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string library = Path.Combine(folder, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(library) ? System.Reflection.Assembly.LoadFrom(library) : null;
+            };
             if (args.Length < 2)
             {
                 Console.Error.WriteLine("usage: ExcelImportExport <in> <out> [-quiet]");
