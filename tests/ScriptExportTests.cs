@@ -21,8 +21,7 @@ namespace DalroTix.Tests
         private readonly string folder = Support.TempFolder();
 
         /// <summary>
-        /// The sample script with a second effect at 2500 ms, one at 2510 ms (launched
-        /// together after pre-fire) and a beam imported from a script.
+        /// The sample script with a second effect at 2500 ms and one at 2310 ms.
         /// </summary>
         private static VisualCreatorProject Show()
         {
@@ -39,9 +38,6 @@ namespace DalroTix.Tests
             late.SetAdditionalFieldValue("pin", "9");
             late.SetAdditionalFieldValue("table", "B");
             project.Script.InsertCue(2310).Effects.Add(late);
-            VisualScriptCueBeam beam = new VisualScriptCueBeam { PositionName = "P3" };
-            beam.ImportFromVisualString("beam(laser*00-ff-00*45)");
-            shot.Beams.Add(beam);
             return project;
         }
 

@@ -13,18 +13,6 @@ namespace DalroTix.Tests
     {
         private readonly string folder = Support.TempFolder();
 
-        private static VisualCreatorProject Show()
-        {
-            VisualCreatorProject project = Support.SampleProject();
-            VisualScriptCueBeam beam = new VisualScriptCueBeam { PositionName = "P3" };
-            beam.ImportFromVisualString("beam(laser*00-ff-00*45)");
-            project.Script.InsertCue(3000).Beams.Add(beam);
-            VisualScriptCueEffect effect = project.Script.GetCueByTime(2500).Effects[0];
-            effect.SetAdditionalFieldValue("custom3", "rack 4");
-            project.Script.GetCueByTime(2500).SetAdditionalFieldValue("eventdescription", "Finale");
-            return project;
-        }
-
         /// <summary>The imported script equals the exported one in all that the .scx keeps.</summary>
         private static void AssertSameScript(VisualCreatorProject expected, VisualCreatorProject actual)
         {
@@ -50,7 +38,7 @@ namespace DalroTix.Tests
         {
             using (MainForm form = Support.StartMainForm())
             {
-                VisualCreatorProject show = Show();
+                VisualCreatorProject show = Support.SampleProject();
                 form.project = show;
                 ScriptUtilities.ExportVSDScriptFromProject(form.Log, form.project, Path.Combine(folder, "show.scx"));
                 form.NewProject();
@@ -64,7 +52,7 @@ namespace DalroTix.Tests
         {
             using (MainForm form = Support.StartMainForm())
             {
-                VisualCreatorProject show = Show();
+                VisualCreatorProject show = Support.SampleProject();
                 form.project = show;
                 ScriptUtilities.ExportExcelScriptFromProject(form.Log, form.project, Path.Combine(folder, "show.xls"));
                 Assert.True(File.Exists(Path.Combine(folder, "show.xls")));
@@ -81,7 +69,7 @@ namespace DalroTix.Tests
             {
                 string music = Path.Combine(folder, "music.wav");
                 Support.WriteWav(music, 1, 8000, new short[] { 1, 2, 3 });
-                form.project = Show();
+                form.project = Support.SampleProject();
                 form.project.MusicFilename = music;
                 form.AddModel(Path.Combine(folder, "Harbour.skp"));
                 form.CurrentModel.Positions.Add(new VisualModelPosition { Name = "P1", X = 4, Z = -2, Rotation = 30 });
@@ -92,7 +80,7 @@ namespace DalroTix.Tests
                 form.NewProject();
                 form.AddModel(Path.Combine(folder, "Harbour.skp"));
                 form.ImportPyrProject(pyr);
-                AssertSameScript(Show(), form.project);
+                AssertSameScript(Support.SampleProject(), form.project);
                 VisualModelPosition position = form.CurrentModel.Positions.Single();
                 Assert.Equal(new[] { 4f, -2f, 30f }, new[] { position.X, position.Z, position.Rotation });
                 Assert.Equal(Path.Combine(folder, "out", "music.wav"), form.project.MusicFilename);

@@ -36,8 +36,8 @@ namespace DalroTix.Tests
             Assert.Same(snapshots[1], scenes[0].snapshot);
             Assert.Same(snapshots[1], scenes[1].snapshot);
             Assert.True(scenes[1].selected);
-            Assert.Equal(500, scenes[1].duration);
-            Assert.Equal(new[] { 2, 3 }, scenes[1].cues.ConvertAll(c => c.cueIndex));
+            Assert.Equal(1000, scenes[1].duration);
+            Assert.Equal(new[] { 2, 3, 4 }, scenes[1].cues.ConvertAll(c => c.cueIndex));
         }
     }
 }

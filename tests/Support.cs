@@ -90,7 +90,8 @@ namespace DalroTix.Tests
         }
 
         /// <summary>
-        /// A script with a world cue, a camera cue and an effect with two angles and fields.
+        /// A script with a world cue, a camera cue, an effect with two angles and fields, and a
+        /// beam imported from a script.
         /// </summary>
         public static VisualCreatorProject SampleProject()
         {
@@ -121,7 +122,12 @@ namespace DalroTix.Tests
             effect.SetAdditionalFieldValue("addr", "26");
             effect.SetAdditionalFieldValue("module", "5");
             effect.SetAdditionalFieldValue("pin", "7");
+            effect.SetAdditionalFieldValue("custom3", "rack 4");
+            shot.SetAdditionalFieldValue("eventdescription", "Finale");
             shot.Effects.Add(effect);
+            VisualScriptCueBeam beam = new VisualScriptCueBeam { PositionName = "P3" };
+            beam.ImportFromVisualString("beam(laser*00-ff-00*45)");
+            project.Script.InsertCue(3000).Beams.Add(beam);
             return project;
         }
     }
