@@ -82,6 +82,21 @@ namespace DalroTix.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a handler that hands a document to the system viewer, the host: where Mono has
+        /// none, that call fails with Win32Exception.
+        /// </summary>
+        public static void ClickOpeningHost(object target, string handler)
+        {
+            try
+            {
+                Click(target, handler);
+            }
+            catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception)
+            {
+            }
+        }
+
         public static string TempFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "dalrotix-" + Guid.NewGuid().ToString("N"));
