@@ -1136,7 +1136,7 @@ namespace DalroTix
 
         private Bitmap[] GetSnapshots()
         {
-            return project.Models.Count == 0 ? null : project.Models.Select(m => viewer.Snapshot(viewer.ViewSize.Width, viewer.ViewSize.Height)).ToArray();
+            return project.Models.Count == 0 ? null : project.Models.Select(m => viewer.Snapshot(64, 48)).ToArray();
         }
 
         private List<CreatorSceneDescriptor> GetScenes()
