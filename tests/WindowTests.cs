@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DalroTix;
@@ -24,6 +25,15 @@ namespace DalroTix.Tests
                 Assert.Equal("20-40", grid.Rows[2].Cells["TILT_field"].Value);
                 Assert.Equal("shoot(Peony*ff-00-00*75*90)", grid.Rows[2].Cells["VISUALREFERENCE_field"].Value);
                 Assert.Equal("200", grid.Rows[2].Cells["PFT_field"].Value);
+
+                string folder = Support.TempFolder();
+                File.WriteAllText(Path.Combine(folder, "shells.lib"), "<ArrayOfShell><Shell><Name>Peony</Name><Description>Library peony</Description></Shell></ArrayOfShell>");
+                form.LoadEffectLibrary(Path.Combine(folder, "shells.lib"));
+                Support.Click(form.cueListForm, "refresh_button_Click");
+                Assert.Equal("Library peony", grid.Rows[2].Cells["EffectDescription_field"].Value);
+                File.WriteAllText(Path.Combine(folder, "effects.efx"), "<ArrayOfCreatorEffectDescriptor><CreatorEffectDescriptor><effectName>Peony</effectName><effectRef>R-12</effectRef><effectPft>300</effectPft><effectDescription>Managed peony</effectDescription></CreatorEffectDescriptor></ArrayOfCreatorEffectDescriptor>");
+                form.SetProjectProperties("Show", "", Path.Combine(folder, "effects.efx"));
+                Assert.Equal(new object[] { "R-12", "300", "Managed peony" }, new[] { "REF_field", "PFT_field", "EffectDescription_field" }.Select(c => grid.Rows[2].Cells[c].Value));
             }
         }
 
