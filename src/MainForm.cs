@@ -377,9 +377,17 @@ namespace DalroTix
 
         public void NewProject()
         {
-            project = new VisualCreatorProject();
-            projectFilename = "";
-            currentModel = -1;
+            ShowProject(new VisualCreatorProject(), "");
+        }
+
+        /// <summary>
+        /// Shows a project from its start, with no undo steps, its first model current.
+        /// </summary>
+        private void ShowProject(VisualCreatorProject newProject, string filename)
+        {
+            project = newProject;
+            projectFilename = filename;
+            currentModel = project.Models.Count > 0 ? 0 : -1;
             undoList.Clear();
             redoList.Clear();
             playhead = 0;
@@ -415,12 +423,7 @@ namespace DalroTix
 
         public void OpenProject(string filename)
         {
-            NewProject();
-            project = VisualCreatorProject.Load(filename);
-            projectFilename = filename;
-            currentModel = project.Models.Count > 0 ? 0 : -1;
-            LoadProjectFiles();
-            RefreshProject();
+            ShowProject(VisualCreatorProject.Load(filename), filename);
         }
 
         public void SaveProject(string filename)
@@ -707,7 +710,7 @@ namespace DalroTix
             {
                 copiedEffects = CloneEffects(cue.Effects);
                 RecordUndo();
-                project.Script.GetCueByTime(playhead).Effects.Clear();
+                cue.Effects.Clear();
                 RefreshProject();
             }
         }
@@ -1254,7 +1257,7 @@ namespace DalroTix
             if (cue != null)
             {
                 RecordUndo();
-                project.Script.GetCueByTime(playhead).CameraSet = false;
+                cue.CameraSet = false;
                 RefreshProject();
             }
         }
@@ -1742,10 +1745,11 @@ namespace DalroTix
 
         private void removeSceneSplitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (GetExistingCue() != null)
+            VisualScriptCue cue = GetExistingCue();
+            if (cue != null)
             {
                 RecordUndo();
-                project.Script.GetCueByTime(playhead).NewScene = false;
+                cue.NewScene = false;
                 RefreshProject();
             }
         }
