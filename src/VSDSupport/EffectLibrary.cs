@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Xml.Serialization;
 
 namespace VSDSupport
 {
@@ -38,10 +36,7 @@ namespace VSDSupport
         {
             try
             {
-                using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
-                {
-                    ShellLibrary.Shells = (List<Shell>)new XmlSerializer(typeof(List<Shell>)).Deserialize(stream);
-                }
+                ShellLibrary.Shells = XmlFile.Load<List<Shell>>(filename);
                 return true;
             }
             catch (Exception)

@@ -1,3 +1,6 @@
+using System.IO;
+using System.Xml.Serialization;
+
 namespace VSDSupport
 {
     public enum TOOL_TYPES
@@ -30,6 +33,28 @@ namespace VSDSupport
                 return result;
             }
             return 0;
+        }
+    }
+
+    /// <summary>
+    /// The program's files that are XML of one object (project, library, descriptors, positions).
+    /// </summary>
+    public static class XmlFile
+    {
+        public static T Load<T>(string filename)
+        {
+            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                return (T)new XmlSerializer(typeof(T)).Deserialize(stream);
+            }
+        }
+
+        public static void Save<T>(string filename, T value)
+        {
+            using (FileStream stream = new FileStream(filename, FileMode.Create))
+            {
+                new XmlSerializer(typeof(T)).Serialize(stream, value);
+            }
         }
     }
 }

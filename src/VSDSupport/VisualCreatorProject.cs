@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Xml.Serialization;
+using VSDSupport;
 
 namespace VSDSupport.VisualCreator
 {
@@ -32,18 +33,12 @@ namespace VSDSupport.VisualCreator
         /// </summary>
         public void SavePositions(string filename)
         {
-            using (FileStream stream = new FileStream(filename, FileMode.Create))
-            {
-                new XmlSerializer(typeof(List<VisualModelPosition>)).Serialize(stream, Positions);
-            }
+            XmlFile.Save(filename, Positions);
         }
 
         public void LoadPositions(string filename)
         {
-            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
-            {
-                Positions = (List<VisualModelPosition>)new XmlSerializer(typeof(List<VisualModelPosition>)).Deserialize(stream);
-            }
+            Positions = XmlFile.Load<List<VisualModelPosition>>(filename);
         }
     }
 
@@ -80,18 +75,12 @@ namespace VSDSupport.VisualCreator
 
         public void Save(string filename)
         {
-            using (FileStream stream = new FileStream(filename, FileMode.Create))
-            {
-                new XmlSerializer(typeof(VisualCreatorProject)).Serialize(stream, this);
-            }
+            XmlFile.Save(filename, this);
         }
 
         public static VisualCreatorProject Load(string filename)
         {
-            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
-            {
-                return (VisualCreatorProject)new XmlSerializer(typeof(VisualCreatorProject)).Deserialize(stream);
-            }
+            return XmlFile.Load<VisualCreatorProject>(filename);
         }
     }
 
@@ -131,10 +120,7 @@ namespace VSDSupport.VisualCreator
 
         public void Load(string filename)
         {
-            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
-            {
-                Descriptors = (List<CreatorEffectDescriptor>)new XmlSerializer(typeof(List<CreatorEffectDescriptor>)).Deserialize(stream);
-            }
+            Descriptors = XmlFile.Load<List<CreatorEffectDescriptor>>(filename);
         }
 
         public CreatorEffectDescriptor GetDescriptorFromEffectName(string name)
