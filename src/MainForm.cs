@@ -1156,6 +1156,10 @@ namespace DalroTix
                 Rectangle box = new Rectangle(XFromTime(scene.startTime, panel.Width), 2, Math.Max(20, XFromTime(scene.duration, panel.Width)), panel.Height - 4);
                 e.Graphics.FillRectangle(scene.selected ? Brushes.LightYellow : Brushes.LightGray, box);
                 e.Graphics.DrawRectangle(Pens.Black, box);
+                if (scene.snapshot != null)
+                {
+                    e.Graphics.DrawImage(scene.snapshot, box.X + 2, box.Y + Font.Height + 4);
+                }
                 e.Graphics.DrawString(scene.name, Font, Brushes.Black, box.X + 2, box.Y + 2);
             }
             DrawPlayhead(e.Graphics, panel);
@@ -1237,9 +1241,12 @@ namespace DalroTix
         /// <summary>
         /// The cue at the playhead takes the viewer's camera.
         /// </summary>
-        public void CaptureCamera()
+        public void CaptureCamera(bool recordUndo = true)
         {
-            RecordUndo();
+            if (recordUndo)
+            {
+                RecordUndo();
+            }
             VisualScriptCue cue = GetOrInsertCue();
             cue.CameraSet = true;
             cue.CameraX = viewer.CameraX;
@@ -1410,6 +1417,7 @@ namespace DalroTix
                     stageSizeFirstClick = null;
                     double units = Math.Sqrt((ground.X - first.X) * (ground.X - first.X) + (ground.Y - first.Y) * (ground.Y - first.Y));
                     float metres;
+                    mouseIsDown = false; // the input box takes the button's release
                     if (float.TryParse(Interaction.InputBox("Measure of the segment in metres", Text, "10"), out metres) && metres > 0 && units > 0)
                     {
                         RecordUndo();
@@ -1428,6 +1436,7 @@ namespace DalroTix
                 case TOOL_TYPES.RENAME_POSITION:
                     if (position != null)
                     {
+                        mouseIsDown = false; // the input box takes the button's release
                         string newName = Interaction.InputBox("New name of the position", Text, position.Name);
                         if (newName.Length > 0 && newName != position.Name)
                         {
@@ -1665,11 +1674,14 @@ namespace DalroTix
             SwitchModel();
         }
 
-        public void AssignModelToCue()
+        public void AssignModelToCue(bool recordUndo = true)
         {
             if (CurrentModel != null)
             {
-                RecordUndo();
+                if (recordUndo)
+                {
+                    RecordUndo();
+                }
                 GetOrInsertCue().ModelName = CurrentModel.Name;
                 RefreshProject();
             }
@@ -1729,9 +1741,14 @@ namespace DalroTix
             RefreshProject();
         }
 
+        private string AskSceneName()
+        {
+            return Interaction.InputBox("Name of the scene", Text, "Scene " + (GetScenes().Count + 1));
+        }
+
         private void addNewSceneSplitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string name = Interaction.InputBox("Name of the scene", Text, "Scene " + (GetScenes().Count + 1));
+            string name = AskSceneName();
             if (name.Length > 0)
             {
                 AddSceneSplit(name);
@@ -1759,11 +1776,18 @@ namespace DalroTix
             removeSceneSplitToolStripMenuItem_Click(sender, e);
         }
 
+        /// <summary>
+        /// One command, one undo step: a split, the current model and the camera at the playhead.
+        /// </summary>
         private void createScene_toolStripButton_Click(object sender, EventArgs e)
         {
-            addNewSceneSplitToolStripMenuItem_Click(sender, e);
-            AssignModelToCue();
-            CaptureCamera();
+            string name = AskSceneName();
+            if (name.Length > 0)
+            {
+                AddSceneSplit(name);
+                AssignModelToCue(false);
+                CaptureCamera(false);
+            }
         }
 
         /// <summary>
@@ -1954,6 +1978,10 @@ namespace DalroTix
             container.Panel2Collapsed = collapsed;
             item.Checked = !collapsed;
             restoreButton.Visible = collapsed;
+            // Mono does not move a hidden anchored button with the viewer: place it in the
+            // viewer's bottom-right corner, in the designer's order.
+            int slot = Array.IndexOf(new[] { button_restoreStoryboardPanel, button_restoreWaveformPanel, button_restoreCuesPanel }, restoreButton);
+            restoreButton.Location = new Point(restoreButton.Parent.ClientSize.Width - 34 - 30 * slot, restoreButton.Parent.ClientSize.Height - 27);
         }
 
         private void storyboardPanelToolStripMenuItem_Click(object sender, EventArgs e)

@@ -800,7 +800,7 @@ namespace DalroTix
                         cue = project.Script.InsertCue(msTime);
 
                     // WORLD
-                    if (CheckForColumn(reader, "WORLD"))
+                    if (CheckForColumn(reader, "WORLD") && reader["WORLD"].ToString().Length > 0)
                     {
                         cue.ModelName = reader["WORLD"].ToString();
                     }

@@ -1,6 +1,6 @@
 // Stand-in for the 3D renderer. It keeps the camera, the view presets and the display flags,
 // maps panel pixels to the ground plane and back as a plain top view from the camera, draws
-// nothing, and its snapshots are blank bitmaps.
+// nothing, and its snapshots are blank (black) bitmaps.
 using System;
 using System.Drawing;
 
@@ -45,9 +45,15 @@ namespace VSDSupport.VisualCreator
             return new Point((int)Math.Round((x - CameraX) / Scale + ViewSize.Width / 2f), (int)Math.Round((z - CameraZ) / Scale + ViewSize.Height / 2f));
         }
 
+        /// <summary>A view that shows nothing: the viewer's black background.</summary>
         public Bitmap Snapshot(int width, int height)
         {
-            return new Bitmap(Math.Max(1, width), Math.Max(1, height));
+            Bitmap snapshot = new Bitmap(Math.Max(1, width), Math.Max(1, height));
+            using (Graphics g = Graphics.FromImage(snapshot))
+            {
+                g.Clear(Color.Black);
+            }
+            return snapshot;
         }
     }
 }

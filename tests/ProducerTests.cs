@@ -69,11 +69,18 @@ namespace DalroTix.Tests
             {
                 form.project = Support.SampleProject();
                 form.AddModel("/shows/Lake.skp");
+                form.SetPlayhead(2000);
+                string before = form.project.ToXml();
+                Support.AnswerNextDialog(DialogResult.Cancel);
+                Support.Click(form, "createScene_toolStripButton_Click");
+                Assert.Equal(before, form.project.ToXml());
                 form.SetPlayhead(2500);
                 AnswerInput("Lake finale");
                 Support.Click(form, "createScene_toolStripButton_Click");
                 VisualScriptCue cue = form.project.Script.GetCueByTime(2500);
                 Assert.Equal(new object[] { true, "Lake finale", "Lake", true, form.viewer.CameraY }, new object[] { cue.NewScene, cue.NewSceneName, cue.ModelName, cue.CameraSet, cue.CameraY });
+                Support.Click(form, "undoToolStripMenuItem_Click");
+                Assert.Equal(before, form.project.ToXml());
             }
         }
 
@@ -153,6 +160,9 @@ namespace DalroTix.Tests
                 Support.Click(form, "cuesPanelToolStripMenuItem_Click");
                 Assert.True(form.splitContainer2.Panel2Collapsed && form.splitContainer1.Panel2Collapsed);
                 Assert.True(form.button_restoreWaveformPanel.Visible && form.button_restoreCuesPanel.Visible);
+                Rectangle viewer = form.splitContainer3.Panel1.ClientRectangle;
+                Assert.True(viewer.Contains(form.button_restoreWaveformPanel.Bounds) && viewer.Contains(form.button_restoreCuesPanel.Bounds));
+                Assert.False(form.button_restoreWaveformPanel.Bounds.IntersectsWith(form.button_restoreCuesPanel.Bounds));
                 Assert.False(form.waveformPanelToolStripMenuItem.Checked || form.cuesPanelToolStripMenuItem.Checked);
                 Support.Click(form, "button_restoreCuesPanel_Click");
                 Assert.False(form.splitContainer1.Panel2Collapsed || form.button_restoreCuesPanel.Visible);

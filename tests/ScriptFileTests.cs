@@ -39,11 +39,13 @@ namespace DalroTix.Tests
             using (MainForm form = Support.StartMainForm())
             {
                 VisualCreatorProject show = Support.SampleProject();
+                show.Script.GetCueByTime(2500).ModelName = "Lake";
                 form.project = show;
                 ScriptUtilities.ExportVSDScriptFromProject(form.Log, form.project, Path.Combine(folder, "show.scx"));
                 form.NewProject();
                 form.ImportScript(Path.Combine(folder, "show.scx"));
                 AssertSameScript(show, form.project);
+                Assert.Equal("Lake", form.project.Script.GetCueByTime(2500).ModelName);
             }
         }
 

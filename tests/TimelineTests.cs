@@ -193,6 +193,23 @@ namespace DalroTix.Tests
         }
 
         [Fact]
+        public void StoryboardBoxShowsItsScenesSnapshot()
+        {
+            using (MainForm form = StartWithMusic())
+            {
+                form.AddModel("/shows/Harbour.skp");
+                Support.Click(form, "storyboardPanelToolStripMenuItem_Click");
+                Control panel = form.splitContainer3.Panel2;
+                using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    Support.Call(form, "splitContainer3_Panel2_Paint", form, new PaintEventArgs(g, panel.ClientRectangle));
+                    Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(12, form.Font.Height + 14).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void CueEffectsWindowFollowsThePlayhead()
         {
             using (MainForm form = StartWithMusic())

@@ -39,6 +39,15 @@ namespace DalroTix.Tests
             Mouse(form, "Up", to);
         }
 
+        /// <summary>After an input box, a pointer moving with no button pressed drags nothing.</summary>
+        private static void AssertMoveDoesNotDrag(MainForm form)
+        {
+            float cameraX = form.viewer.CameraX;
+            Support.Click(form, "cameraTool_toolStripButton_Click");
+            Mouse(form, "Move", new Point(90, 90));
+            Assert.Equal(cameraX, form.viewer.CameraX);
+        }
+
         private static Point ScreenOf(MainForm form, string position)
         {
             VisualModelPosition p = form.CurrentModel.GetPosition(position);
@@ -73,6 +82,7 @@ namespace DalroTix.Tests
                 Mouse(form, "Down", ScreenOf(form, "P1") + new Size(3, 3));
                 Assert.NotNull(form.CurrentModel.GetPosition("Pier"));
                 Assert.Equal("Pier", form.project.Script.GetCueByTime(2500).Effects[0].PositionName);
+                AssertMoveDoesNotDrag(form);
             }
         }
 
@@ -88,6 +98,7 @@ namespace DalroTix.Tests
                 Mouse(form, "Down", new Point(110, 10));
                 Assert.Equal(30 / (100 * form.viewer.Scale), form.CurrentModel.StageSize, 3);
                 Assert.Equal(form.CurrentModel.StageSize.ToString(), form.currentModelStageSize_toolStripStatusLabel.Text);
+                AssertMoveDoesNotDrag(form);
             }
         }
 
