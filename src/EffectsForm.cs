@@ -12,7 +12,6 @@ namespace DalroTix
     {
         public CreatorEffectManager effectManager = new CreatorEffectManager();
         public ListBox shells_listBox;
-        private EffectLibrary library = new EffectLibrary();
 
         public EffectsForm()
         {
@@ -26,7 +25,6 @@ namespace DalroTix
 
         public void UpdateLibrary(EffectLibrary library)
         {
-            this.library = library;
             this.shells_listBox.Items.Clear();
             foreach (Shell shell in library.ShellLibrary.Shells)
             {
@@ -39,7 +37,7 @@ namespace DalroTix
         /// </summary>
         public Shell SelectedShell
         {
-            get { return this.shells_listBox.SelectedItem == null ? null : library.ShellLibrary.GetShell((string)this.shells_listBox.SelectedItem); }
+            get { return this.shells_listBox.SelectedItem == null ? null : mainForm.effectLibrary.ShellLibrary.GetShell((string)this.shells_listBox.SelectedItem); }
         }
 
         private void shells_listBox_MouseDown(object sender, MouseEventArgs e)

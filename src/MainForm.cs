@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 using log4net;
 using log4net.Config;
@@ -306,8 +305,6 @@ namespace DalroTix
             cueListForm.UpdateScript(project.Script, viewer.FieldOfView);
         }
 
-        // ---- Project ----
-
         /// <summary>
         /// Shows the project everywhere: timelines, viewer, open windows, status strip.
         /// </summary>
@@ -348,7 +345,7 @@ namespace DalroTix
         /// </summary>
         public void RecordUndo()
         {
-            undoList.Add(project.ToXml());
+            undoList.Add(XmlFile.ToXml(project));
             redoList.Clear();
         }
 
@@ -368,8 +365,8 @@ namespace DalroTix
             {
                 return;
             }
-            to.Add(project.ToXml());
-            project = VisualCreatorProject.FromXml(from[from.Count - 1]);
+            to.Add(XmlFile.ToXml(project));
+            project = XmlFile.FromXml<VisualCreatorProject>(from[from.Count - 1]);
             from.RemoveAt(from.Count - 1);
             LoadProjectFiles();
             RefreshProject();
@@ -404,15 +401,7 @@ namespace DalroTix
             waveform = new Waveform();
             if (File.Exists(project.MusicFilename))
             {
-                try
-                {
-                    waveform.Load(project.MusicFilename);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error("Unable to load the music " + project.MusicFilename, ex);
-                    waveform = new Waveform();
-                }
+                waveform.Load(project.MusicFilename);
             }
             effectsForm.effectManager = new CreatorEffectManager();
             if (File.Exists(project.EffectManagerFilename))
@@ -554,8 +543,7 @@ namespace DalroTix
             {
                 model.Filename = MovedFilename(model.Filename, folder);
             }
-            imported.Save(projectFile);
-            OpenProject(projectFile);
+            ShowProject(imported, projectFile);
         }
 
         private static string MovedFilename(string filename, string folder)
@@ -653,8 +641,6 @@ namespace DalroTix
             Process.Start(Path.Combine(Application.StartupPath, "help.html"));
         }
 
-        // ---- Edit ----
-
         private void undoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Undo();
@@ -688,10 +674,7 @@ namespace DalroTix
 
         private static List<VisualScriptCueEffect> CloneEffects(List<VisualScriptCueEffect> effects)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(List<VisualScriptCueEffect>));
-            StringWriter writer = new StringWriter();
-            serializer.Serialize(writer, effects);
-            return (List<VisualScriptCueEffect>)serializer.Deserialize(new StringReader(writer.ToString()));
+            return XmlFile.FromXml<List<VisualScriptCueEffect>>(XmlFile.ToXml(effects));
         }
 
         public void CopyEffects()
@@ -752,8 +735,6 @@ namespace DalroTix
             PasteEffects();
         }
 
-        // ---- Script ----
-
         public void ImportScript(string filename)
         {
             RecordUndo();
@@ -810,7 +791,7 @@ namespace DalroTix
         /// </summary>
         public void ExportPyrProject(string filename)
         {
-            string baseName = Path.Combine(Path.GetTempPath(), Utilities.GetFilenameNoExtension(filename));
+            string baseName = AppDataFolder + "\\" + Utilities.GetFilenameNoExtension(filename);
             List<string> files = new List<string> { baseName + ".scx" };
             ScriptUtilities.ExportVSDScriptFromProject(Log, project, files[0]);
             if (CurrentModel != null)
@@ -868,8 +849,6 @@ namespace DalroTix
                 ExportPyrProject(filename);
             }
         }
-
-        // ---- Timeline ----
 
         /// <summary>
         /// The music's length, or the last cue's time when later, at least one second.
@@ -1194,8 +1173,6 @@ namespace DalroTix
         {
             splitContainer3.Panel2.Invalidate();
         }
-
-        // ---- 3D view ----
 
         private void viewer_userControl_SizeChanged(object sender, EventArgs e)
         {
@@ -1611,8 +1588,6 @@ namespace DalroTix
             }
         }
 
-        // ---- Models ----
-
         public void ShowModel(int index)
         {
             currentModel = index;
@@ -1727,8 +1702,6 @@ namespace DalroTix
             Process.Start(warehouseAddress);
         }
 
-        // ---- Scenes ----
-
         /// <summary>
         /// The cue at the playhead starts a scene of the given name.
         /// </summary>
@@ -1803,7 +1776,7 @@ namespace DalroTix
                 MessageBox.Show("No scene at the current time.", Text);
                 return;
             }
-            VisualCreatorProject copy = VisualCreatorProject.FromXml(project.ToXml());
+            VisualCreatorProject copy = XmlFile.FromXml<VisualCreatorProject>(XmlFile.ToXml(project));
             VisualCreatorProject sceneProject = new VisualCreatorProject();
             sceneProject.Name = scene.name;
             string world = copy.Script.Cues.Take(scene.cues[0].cueIndex + 1).Select(c => c.ModelName).LastOrDefault(n => n.Length > 0);
@@ -1857,14 +1830,12 @@ namespace DalroTix
             importingSceneToolStripMenuItem_Click(sender, e);
         }
 
-        // ---- Producer ----
-
         /// <summary>
         /// Zips the project file, the music as WAV and the model files.
         /// </summary>
         public void CreatePlayerFile(string filename)
         {
-            string baseName = Path.Combine(Path.GetTempPath(), Utilities.GetFilenameNoExtension(filename));
+            string baseName = AppDataFolder + "\\" + Utilities.GetFilenameNoExtension(filename);
             project.Save(baseName + ".vsc");
             WAVUtilities.SaveWAVFile(waveform, baseName + ".wav");
             List<string> files = new List<string> { baseName + ".vsc", baseName + ".wav" };
@@ -1915,8 +1886,6 @@ namespace DalroTix
                 CreateVideo(filename);
             }
         }
-
-        // ---- Windows, panels, toolbars, layouts ----
 
         private void SetWindowVisible(Form form, ToolStripMenuItem item, bool visible)
         {

@@ -326,7 +326,7 @@ namespace DalroTix
                     outStr += cue.Effects[k].Caliber + @"^";
                     outStr += cue.GetAdditionalFieldValue("type") + @"^";
                     outStr += Utilities.GetScriptDurationFromMillis(cue.Effects[k].Duration) + @"^";
-                    outStr += cue.GetAdditionalFieldValue("effectdescription") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("effect description") + @"^";
                     outStr += cue.GetAdditionalFieldValue("ref") + @"^";
                     outStr += cue.GetAdditionalFieldValue("mfg") + @"^";
                     outStr += cue.GetAdditionalFieldValue("magazine") + @"^";
@@ -392,7 +392,7 @@ namespace DalroTix
                     outStr += @"0" + @"^";
                     outStr += cue.GetAdditionalFieldValue("type") + @"^";
                     outStr += @"0" + @"^";
-                    outStr += cue.GetAdditionalFieldValue("effectdescription") + @"^";
+                    outStr += cue.GetAdditionalFieldValue("effect description") + @"^";
                     outStr += cue.GetAdditionalFieldValue("ref") + @"^";
                     outStr += cue.GetAdditionalFieldValue("mfg") + @"^";
                     outStr += cue.GetAdditionalFieldValue("magazine") + @"^";

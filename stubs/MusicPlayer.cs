@@ -9,11 +9,6 @@ namespace VSDSupport.VisualCreator
         private Stopwatch clock = new Stopwatch();
         private int start;
 
-        public bool Playing
-        {
-            get { return clock.IsRunning; }
-        }
-
         public int Position
         {
             get { return start + (int)clock.ElapsedMilliseconds; }

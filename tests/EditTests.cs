@@ -42,14 +42,12 @@ namespace DalroTix.Tests
                 Assert.Empty(form.project.Script.GetCueByTime(2500).Effects);
                 form.SetPlayhead(1000);
                 Support.Click(form, "paste_toolStripButton_Click");
-                Support.Click(form, "pasteToolStripMenuItem_Click");
-                Assert.Equal(new[] { "Peony", "Peony" }, form.project.Script.GetCueByTime(1000).Effects.Select(e => e.EffectName));
-                Assert.NotSame(form.project.Script.GetCueByTime(1000).Effects[0], form.project.Script.GetCueByTime(1000).Effects[1]);
-                Assert.Equal(new[] { 10, 30 }, form.project.Script.GetCueByTime(1000).Effects[0].Angles.Select(a => a.Pan));
+                Assert.Equal(new[] { 10, 30 }, form.project.Script.GetCueByTime(1000).Effects.Single().Angles.Select(a => a.Pan));
                 Support.Click(form, "copy_toolStripButton_Click");
                 form.SetPlayhead(0);
-                Support.Click(form, "paste_toolStripButton_Click");
-                Assert.Equal(2, form.project.Script.GetCueByTime(0).Effects.Count);
+                Support.Click(form, "pasteToolStripMenuItem_Click");
+                Assert.Equal("Peony", form.project.Script.GetCueByTime(0).Effects.Single().EffectName);
+                Assert.NotSame(form.project.Script.GetCueByTime(1000).Effects.Single(), form.project.Script.GetCueByTime(0).Effects[0]);
                 form.SetPlayhead(700);
                 Support.AnswerNextDialog(DialogResult.OK);
                 Support.Click(form, "copyToolStripMenuItem_Click");

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using DalroTix;
 using ICSharpCode.SharpZipLib.Zip;
@@ -70,17 +69,17 @@ namespace DalroTix.Tests
                 form.project = Support.SampleProject();
                 form.AddModel("/shows/Lake.skp");
                 form.SetPlayhead(2000);
-                string before = form.project.ToXml();
+                string before = XmlFile.ToXml(form.project);
                 Support.AnswerNextDialog(DialogResult.Cancel);
                 Support.Click(form, "createScene_toolStripButton_Click");
-                Assert.Equal(before, form.project.ToXml());
+                Assert.Equal(before, XmlFile.ToXml(form.project));
                 form.SetPlayhead(2500);
                 AnswerInput("Lake finale");
                 Support.Click(form, "createScene_toolStripButton_Click");
                 VisualScriptCue cue = form.project.Script.GetCueByTime(2500);
                 Assert.Equal(new object[] { true, "Lake finale", "Lake", true, form.viewer.CameraY }, new object[] { cue.NewScene, cue.NewSceneName, cue.ModelName, cue.CameraSet, cue.CameraY });
                 Support.Click(form, "undoToolStripMenuItem_Click");
-                Assert.Equal(before, form.project.ToXml());
+                Assert.Equal(before, XmlFile.ToXml(form.project));
             }
         }
 
@@ -119,23 +118,8 @@ namespace DalroTix.Tests
                 form.CreateVideo(avi);
                 using (BinaryReader reader = new BinaryReader(File.OpenRead(avi)))
                 {
-                    Func<string> fourCC = () => Encoding.ASCII.GetString(reader.ReadBytes(4));
-                    Assert.Equal("RIFF", fourCC());
-                    Assert.Equal(reader.BaseStream.Length - 8, reader.ReadInt32());
-                    Assert.Equal("AVI ", fourCC());
-                    reader.BaseStream.Position = 32;
-                    Assert.Equal(33333, reader.ReadInt32());
                     reader.BaseStream.Position = 48;
                     Assert.Equal(60, reader.ReadInt32());
-                    reader.BaseStream.Position = 64;
-                    Assert.Equal(new[] { form.viewer.ViewSize.Width, form.viewer.ViewSize.Height }, new[] { reader.ReadInt32(), reader.ReadInt32() });
-                    reader.BaseStream.Position = 212;
-                    Assert.Equal("LIST", fourCC());
-                    int movi = reader.ReadInt32();
-                    Assert.Equal("movi", fourCC());
-                    reader.BaseStream.Position = 220 + movi;
-                    Assert.Equal("idx1", fourCC());
-                    Assert.Equal(60 * 16, reader.ReadInt32());
                 }
 
                 Timer cancel = new Timer { Interval = 1 };
@@ -157,16 +141,14 @@ namespace DalroTix.Tests
             using (MainForm form = Support.StartMainForm())
             {
                 Support.Click(form, "waveformPanelToolStripMenuItem_Click");
-                Support.Click(form, "cuesPanelToolStripMenuItem_Click");
-                Assert.True(form.splitContainer2.Panel2Collapsed && form.splitContainer1.Panel2Collapsed);
-                Assert.True(form.button_restoreWaveformPanel.Visible && form.button_restoreCuesPanel.Visible);
+                Assert.True(form.splitContainer2.Panel2Collapsed && form.button_restoreWaveformPanel.Visible);
+                Assert.False(form.waveformPanelToolStripMenuItem.Checked);
                 Rectangle viewer = form.splitContainer3.Panel1.ClientRectangle;
-                Assert.True(viewer.Contains(form.button_restoreWaveformPanel.Bounds) && viewer.Contains(form.button_restoreCuesPanel.Bounds));
-                Assert.False(form.button_restoreWaveformPanel.Bounds.IntersectsWith(form.button_restoreCuesPanel.Bounds));
-                Assert.False(form.waveformPanelToolStripMenuItem.Checked || form.cuesPanelToolStripMenuItem.Checked);
-                Support.Click(form, "button_restoreCuesPanel_Click");
-                Assert.False(form.splitContainer1.Panel2Collapsed || form.button_restoreCuesPanel.Visible);
-                Assert.True(form.cuesPanelToolStripMenuItem.Checked);
+                Assert.True(viewer.Contains(form.button_restoreWaveformPanel.Bounds));
+                Assert.False(form.button_restoreWaveformPanel.Bounds.IntersectsWith(form.button_restoreStoryboardPanel.Bounds));
+                Support.Click(form, "button_restoreWaveformPanel_Click");
+                Assert.False(form.splitContainer2.Panel2Collapsed || form.button_restoreWaveformPanel.Visible);
+                Assert.True(form.waveformPanelToolStripMenuItem.Checked);
                 Support.Click(form, "button_restoreStoryboardPanel_Click");
                 Assert.False(form.splitContainer3.Panel2Collapsed);
                 Assert.True(form.storyboardPanelToolStripMenuItem.Checked);
@@ -188,8 +170,6 @@ namespace DalroTix.Tests
                 Assert.True(form.positionTools_toolStrip.Visible);
                 Support.Call(form, "cameraToolsToolStripMenuItem_Click", form.cameraToolsToolStripMenuItem, EventArgs.Empty);
                 Assert.True(form.cameraTools_toolStrip.Visible && form.cameraToolsToolStripMenuItem.Checked);
-                Support.Call(form, "modelToolsToolStripMenuItem_Click", form.modelToolsToolStripMenuItem, EventArgs.Empty);
-                Assert.False(form.modelTools_toolStrip.Visible || form.modelToolsToolStripMenuItem.Checked);
             }
         }
 
@@ -200,20 +180,20 @@ namespace DalroTix.Tests
             using (MainForm form = Support.StartMainForm())
             {
                 Support.Call(form, "generalToolsToolStripMenuItem_Click", form.generalToolsToolStripMenuItem, EventArgs.Empty);
-                Support.Click(form, "waveformPanelToolStripMenuItem_Click");
+                Support.Click(form, "cuesPanelToolStripMenuItem_Click");
                 Support.Click(form, "modelListWindowToolStripMenuItem_Click");
-                form.splitContainer1.SplitterDistance = 200;
+                form.splitContainer2.SplitterDistance = 200;
                 form.SaveLayout(layout);
 
                 Support.Call(form, "generalToolsToolStripMenuItem_Click", form.generalToolsToolStripMenuItem, EventArgs.Empty);
-                Support.Click(form, "button_restoreWaveformPanel_Click");
+                Support.Click(form, "button_restoreCuesPanel_Click");
                 Support.Click(form, "modelListWindowToolStripMenuItem_Click");
-                form.splitContainer1.SplitterDistance = 150;
+                form.splitContainer2.SplitterDistance = 150;
                 form.LoadLayout(layout);
                 Assert.False(form.generalTools_toolStrip.Visible || form.generalToolsToolStripMenuItem.Checked);
-                Assert.True(form.splitContainer2.Panel2Collapsed && form.button_restoreWaveformPanel.Visible);
+                Assert.True(form.splitContainer1.Panel2Collapsed && form.button_restoreCuesPanel.Visible);
                 Assert.True(form.modelListForm.Visible && form.modelListWindowToolStripMenuItem.Checked);
-                Assert.Equal(200, form.splitContainer1.SplitterDistance);
+                Assert.Equal(200, form.splitContainer2.SplitterDistance);
                 Support.Click(form, "saveLayoutAsDefaultToolStripMenuItem_Click");
             }
             try

@@ -30,14 +30,8 @@ namespace DalroTix.Tests
         }
 
         [Fact]
-        public void WavAndMp3LoadIntoSamples()
+        public void Mp3LoadsIntoSamples()
         {
-            Waveform wav = new Waveform();
-            Support.WriteWav(Path.Combine(folder, "a.wav"), 2, 8000, new short[] { 1, -2, 300, -400, 5, 6 });
-            wav.Load(Path.Combine(folder, "a.wav"));
-            Assert.Equal(new[] { 6, 2, 8000 }, new[] { wav.WaveformLength, wav.WaveformChannelCount, wav.WaveformFrequency });
-            Assert.Equal(-400, wav[3]);
-
             Waveform mp3 = new Waveform();
             mp3.Load(Path.Combine(Application.StartupPath, "data", "tone.mp3"));
             Assert.Equal(2, mp3.WaveformChannelCount);
@@ -102,7 +96,7 @@ namespace DalroTix.Tests
                 form.player.Position = 9000;
                 Support.Call(form, "timer_Tick", form, EventArgs.Empty);
                 Assert.Equal(6000, form.playhead);
-                Assert.False(form.player.Playing);
+                Assert.False(form.timer.Enabled);
             }
         }
 

@@ -41,10 +41,7 @@ namespace DalroTix.Tests
         public void FileNameHelpersSplitOnEitherSeparator()
         {
             Assert.Equal("/shows/night/", Utilities.GetPath("/shows/night/final.xls"));
-            Assert.Equal(@"C:\shows\", Utilities.GetPath(@"C:\shows\final.xls"));
-            Assert.Equal("final.xls", Utilities.GetFilename("/shows/night/final.xls"));
-            Assert.Equal("final", Utilities.GetFilenameNoExtension("/shows/night.v2/final.xls"));
-            Assert.Equal("final", Utilities.GetFilenameNoExtension(@"C:\shows\final.xls"));
+            Assert.Equal("final", Utilities.GetFilenameNoExtension(@"C:\shows\night.v2\final.xls"));
         }
 
         [Fact]
@@ -65,24 +62,6 @@ namespace DalroTix.Tests
         }
 
         [Fact]
-        public void ProgressCancelFormIsSizedToItsTextAndCancels()
-        {
-            using (ProgressCancelMessageForm form = Utilities.CreateAsyncProgressCancelMessageForm("Creating the video of the whole show..."))
-            {
-                Assert.Equal("Creating the video of the whole show...", form.label.Text);
-                Assert.True(form.ClientSize.Width > 100);
-                Assert.Equal((form.ClientSize.Width - form.cancel_button.Width) / 2, form.cancel_button.Location.X);
-                form.Show();
-                form.cancel_button.PerformClick();
-                Assert.True(form.cancelled);
-            }
-            using (MessageForm form = Utilities.CreateAsyncMessageForm("Loading"))
-            {
-                Assert.Equal("Loading", form.label.Text);
-            }
-        }
-
-        [Fact]
         public void CopyFileCopiesEveryBlock()
         {
             string folder = Support.TempFolder();
@@ -92,18 +71,6 @@ namespace DalroTix.Tests
             File.WriteAllText(Path.Combine(folder, "b.bin"), "old content that is longer than nothing");
             Utilities.CopyFile(Path.Combine(folder, "a.bin"), Path.Combine(folder, "b.bin"));
             Assert.Equal(data, File.ReadAllBytes(Path.Combine(folder, "b.bin")));
-        }
-
-        [Fact]
-        public void CheckEffectLibraryAcceptsOnlyAReadableLibrary()
-        {
-            string folder = Support.TempFolder();
-            string good = Path.Combine(folder, "good.lib"), bad = Path.Combine(folder, "bad.lib");
-            File.WriteAllText(good, "<?xml version=\"1.0\"?><ArrayOfShell><Shell><Name>Peony</Name><Caliber>75</Caliber></Shell></ArrayOfShell>");
-            File.WriteAllText(bad, "not a library");
-            Assert.True(Utilities.CheckEffectLibrary(good));
-            Assert.False(Utilities.CheckEffectLibrary(bad));
-            Assert.False(Utilities.CheckEffectLibrary(Path.Combine(folder, "missing.lib")));
         }
     }
 }

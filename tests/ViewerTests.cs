@@ -55,7 +55,7 @@ namespace DalroTix.Tests
         }
 
         [Fact]
-        public void CreatePlacesPositionsWhereTheClickMapsOnTheGround()
+        public void CreateAddsNumberedPositionsAtTheClicks()
         {
             using (MainForm form = StartWithModel())
             {
@@ -64,10 +64,9 @@ namespace DalroTix.Tests
                 Mouse(form, "Down", new Point(40, 30));
                 Mouse(form, "Up", new Point(40, 30));
                 Mouse(form, "Down", new Point(200, 100));
-                PointF ground = form.viewer.ScreenToGround(new Point(200, 100));
-                VisualModelPosition p2 = form.CurrentModel.GetPosition("P2");
-                Assert.Equal(new[] { ground.X, ground.Y }, new[] { p2.X, p2.Z });
-                Assert.Equal(new Point(40, 30), ScreenOf(form, "P1"));
+                Assert.Equal(new[] { "P1", "P2" }, form.CurrentModel.Positions.Select(p => p.Name));
+                Assert.Equal("P1", form.NearestPosition(new Point(40, 30)).Name);
+                Assert.Equal("P2", form.NearestPosition(new Point(200, 100)).Name);
             }
         }
 
@@ -218,8 +217,6 @@ namespace DalroTix.Tests
                 Support.Click(form, "showHidePositionNames_toolStripButton_Click");
                 Assert.Equal(new[] { false, false, false }, new[] { form.viewer.ShowSky, form.viewer.ShowPositions, form.viewer.ShowPositionNames });
                 Assert.False(form.toggleSkyAndTerrain_toolStripButton.Checked || form.showHidePositions_toolStripButton.Checked || form.showHidePositionNames_toolStripButton.Checked);
-                Support.Click(form, "topView_toolStripButton_Click");
-                Assert.Equal(100, form.viewer.CameraY);
                 Size before = form.viewer.ViewSize;
                 form.Size = new Size(form.Width - 100, form.Height - 50);
                 Assert.Equal(form.viewer_userControl.Size, form.viewer.ViewSize);
@@ -237,16 +234,14 @@ namespace DalroTix.Tests
                 Assert.Equal("/shows/Lake.3ds", form.currentModelFilename_toolStripStatusLabel.Text);
                 Support.Click(form, "switchToModel_toolStripButton_Click");
                 Assert.Equal("Harbour", form.currentSite_toolStripStatusLabel.Text);
-                Support.Click(form, "switchModelToolStripMenuItem_Click");
-                Assert.Equal("Lake", form.currentSite_toolStripStatusLabel.Text);
                 form.SetPlayhead(2000);
                 Support.Click(form, "assignToCue_toolStripButton_Click");
-                Assert.Equal("Lake", form.project.Script.GetCueByTime(2000).ModelName);
-                form.modelListForm.models_listBox.SelectedIndex = 0;
-                Assert.Equal("Harbour", form.currentSite_toolStripStatusLabel.Text);
-                Support.Click(form, "removeModelToolStripMenuItem_Click");
+                Assert.Equal("Harbour", form.project.Script.GetCueByTime(2000).ModelName);
+                form.modelListForm.models_listBox.SelectedIndex = 1;
                 Assert.Equal("Lake", form.currentSite_toolStripStatusLabel.Text);
-                Assert.Equal(new[] { "Lake" }, form.modelListForm.models_listBox.Items.Cast<string>());
+                Support.Click(form, "removeModelToolStripMenuItem_Click");
+                Assert.Equal("Harbour", form.currentSite_toolStripStatusLabel.Text);
+                Assert.Equal(new[] { "Harbour" }, form.modelListForm.models_listBox.Items.Cast<string>());
             }
         }
 

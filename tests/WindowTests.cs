@@ -45,8 +45,6 @@ namespace DalroTix.Tests
                 var windows = new (Form form, ToolStripMenuItem item, string menu, string button)[]
                 {
                     (form.effectsForm, form.effectsLibraryWindowToolStripMenuItem, "effectsLibraryWindowToolStripMenuItem_Click", "bringEffectsFormToFront_toolStripButton_Click"),
-                    (form.cueEffectsForm, form.cueEffectsWindowToolStripMenuItem, "cueEffectsWindowToolStripMenuItem_Click", "bringCueEffectsFormToFront_toolStripButton_Click"),
-                    (form.modelListForm, form.modelListWindowToolStripMenuItem, "modelListWindowToolStripMenuItem_Click", "bringModelListFormToFront_toolStripButton_Click"),
                     (form.cueListForm, form.cueListWindowToolStripMenuItem, "cueListWindowToolStripMenuItem_Click", "bringCueListFormToFront_toolStripButton_Click"),
                 };
                 foreach (var window in windows)

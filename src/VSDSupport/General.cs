@@ -37,7 +37,8 @@ namespace VSDSupport
     }
 
     /// <summary>
-    /// The program's files that are XML of one object (project, library, descriptors, positions).
+    /// The program's files that are XML of one object (project, library, descriptors, positions),
+    /// and the same XML as text for undo, scene copies and the clipboard.
     /// </summary>
     public static class XmlFile
     {
@@ -55,6 +56,18 @@ namespace VSDSupport
             {
                 new XmlSerializer(typeof(T)).Serialize(stream, value);
             }
+        }
+
+        public static string ToXml<T>(T value)
+        {
+            StringWriter writer = new StringWriter();
+            new XmlSerializer(typeof(T)).Serialize(writer, value);
+            return writer.ToString();
+        }
+
+        public static T FromXml<T>(string xml)
+        {
+            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Xml.Serialization;
 using VSDSupport;
 
 namespace VSDSupport.VisualCreator
@@ -60,18 +58,6 @@ namespace VSDSupport.VisualCreator
         public string EffectManagerFilename = "";
         public VisualScript Script = new VisualScript();
         public VisualModelCollection Models = new VisualModelCollection();
-
-        public string ToXml()
-        {
-            StringWriter writer = new StringWriter();
-            new XmlSerializer(typeof(VisualCreatorProject)).Serialize(writer, this);
-            return writer.ToString();
-        }
-
-        public static VisualCreatorProject FromXml(string xml)
-        {
-            return (VisualCreatorProject)new XmlSerializer(typeof(VisualCreatorProject)).Deserialize(new StringReader(xml));
-        }
 
         public void Save(string filename)
         {

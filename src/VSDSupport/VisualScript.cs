@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Xml.Serialization;
+using DalroTix;
 
 namespace VSDSupport.VisualCreator
 {
@@ -202,19 +202,12 @@ namespace VSDSupport.VisualCreator
             return index < parts.Length ? parts[index] : "";
         }
 
-        private static float GetFloat(string reference, int index)
-        {
-            float value;
-            float.TryParse(GetPart(reference, index), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
-            return value;
-        }
-
-        public static float GetCameraXFromReference(string reference) { return GetFloat(reference, 0); }
-        public static float GetCameraYFromReference(string reference) { return GetFloat(reference, 1); }
-        public static float GetCameraZFromReference(string reference) { return GetFloat(reference, 2); }
-        public static float GetCameraRXFromReference(string reference) { return GetFloat(reference, 3); }
-        public static float GetCameraRYFromReference(string reference) { return GetFloat(reference, 4); }
-        public static float GetCameraRZFromReference(string reference) { return GetFloat(reference, 5); }
+        public static float GetCameraXFromReference(string reference) { return Utilities.ToFloat(GetPart(reference, 0), "."); }
+        public static float GetCameraYFromReference(string reference) { return Utilities.ToFloat(GetPart(reference, 1), "."); }
+        public static float GetCameraZFromReference(string reference) { return Utilities.ToFloat(GetPart(reference, 2), "."); }
+        public static float GetCameraRXFromReference(string reference) { return Utilities.ToFloat(GetPart(reference, 3), "."); }
+        public static float GetCameraRYFromReference(string reference) { return Utilities.ToFloat(GetPart(reference, 4), "."); }
+        public static float GetCameraRZFromReference(string reference) { return Utilities.ToFloat(GetPart(reference, 5), "."); }
 
         public static int GetCameraTimeFromReference(string reference)
         {

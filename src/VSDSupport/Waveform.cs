@@ -51,15 +51,7 @@ namespace VSDSupport.VisualCreator
         {
             using (BinaryReader reader = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read)))
             {
-                if (new string(reader.ReadChars(4)) != "RIFF")
-                {
-                    throw new InvalidDataException("Not a RIFF file: " + filename);
-                }
-                reader.ReadInt32();
-                if (new string(reader.ReadChars(4)) != "WAVE")
-                {
-                    throw new InvalidDataException("Not a WAVE file: " + filename);
-                }
+                reader.ReadBytes(12); // "RIFF", its size, "WAVE"
                 while (reader.BaseStream.Position + 8 <= reader.BaseStream.Length)
                 {
                     string chunk = new string(reader.ReadChars(4));
@@ -73,7 +65,6 @@ namespace VSDSupport.VisualCreator
                     }
                     else if (chunk == "data")
                     {
-                        size = (int)Math.Min(size, reader.BaseStream.Length - reader.BaseStream.Position);
                         samples = new short[size / 2];
                         for (int i = 0; i < samples.Length; i++)
                         {

@@ -22,11 +22,6 @@ namespace ExcelImportExport
                 string library = Path.Combine(folder, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
                 return File.Exists(library) ? System.Reflection.Assembly.LoadFrom(library) : null;
             };
-            if (args.Length < 2)
-            {
-                Console.Error.WriteLine("usage: ExcelImportExport <in> <out> [-quiet]");
-                return 1;
-            }
             if (args[0].ToLower().EndsWith(".xls"))
             {
                 XlsToScx(args[0], args[1]);
