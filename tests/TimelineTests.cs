@@ -33,10 +33,10 @@ namespace DalroTix.Tests
         public void Mp3LoadsIntoSamples()
         {
             Waveform mp3 = new Waveform();
-            mp3.Load(Path.Combine(Application.StartupPath, "data", "tone.mp3"));
+            mp3.Load(Path.Combine(Application.StartupPath, "data", "tone-22050.mp3"));
             Assert.Equal(2, mp3.WaveformChannelCount);
-            Assert.Equal(44100, mp3.WaveformFrequency);
-            Assert.InRange(mp3.DurationMillis, 1000, 1150);
+            Assert.Equal(22050, mp3.WaveformFrequency);
+            Assert.InRange(mp3.DurationMillis, 950, 1100);
             short peak = Enumerable.Range(0, mp3.WaveformLength).Select(i => Math.Abs((int)mp3[i])).Max() is int p ? (short)p : (short)0;
             Assert.InRange(peak, 12000, 20000);
         }
