@@ -37,7 +37,7 @@ namespace DalroTix.Tests
             Assert.Equal(2, mp3.WaveformChannelCount);
             Assert.Equal(22050, mp3.WaveformFrequency);
             Assert.InRange(mp3.DurationMillis, 950, 1100);
-            short peak = Enumerable.Range(0, mp3.WaveformLength).Select(i => Math.Abs((int)mp3[i])).Max() is int p ? (short)p : (short)0;
+            int peak = Enumerable.Range(0, mp3.WaveformLength).Max(i => Math.Abs((int)mp3[i]));
             Assert.InRange(peak, 12000, 20000);
         }
 
