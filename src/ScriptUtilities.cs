@@ -533,8 +533,8 @@ namespace DalroTix
                                        @")'";
                     }
 
-                    // The scene name is stored in CUSTOM2. The import treats any non-empty CUSTOM2
-                    // as the start of a new scene.
+                    // The scene name is stored in CUSTOM2 of this row, which has no POS. The import
+                    // reads CUSTOM2 as a scene name only on such rows.
                     if (cue.NewScene)
                     {
                         fieldList += ",CUSTOM2";
@@ -824,8 +824,10 @@ namespace DalroTix
                         }
                     }
 
-                    // CUSTOM2
-                    if (CheckForColumn(reader, "CUSTOM2"))
+                    // CUSTOM2 names a scene on a row without a position; an effect row's CUSTOM2
+                    // is that effect's own field.
+                    if (CheckForColumn(reader, "CUSTOM2") &&
+                        !(CheckForColumn(reader, "POS") && reader["POS"].ToString().Length > 0))
                     {
                         String newSceneString = reader["CUSTOM2"].ToString();
                         if (newSceneString.Length > 0)
@@ -1326,7 +1328,7 @@ namespace DalroTix
                         fieldValues += ",'0'";
 
                     fieldList += ",`Duration`";
-                    fieldValues += "," + ((float)(effect.Duration / 1000)).ToString();
+                    fieldValues += "," + ((float)effect.Duration / 1000).ToString(CultureInfo.InvariantCulture);
                     fieldList += ",`Type`";
                     fieldValues += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(effect.EffectName, 15)) + "'";
                     fieldList += ",`Cost`";

@@ -104,6 +104,7 @@ namespace DalroTix.Tests
                 Assert.Equal(5L, rows.Rows[1]["Slat"]);
                 Assert.Equal(7L, rows.Rows[1]["Cue"]);
                 Assert.Equal("10", rows.Rows[1]["Effects"]);
+                Assert.Equal(2.5, Convert.ToDouble(rows.Rows[1]["Duration"]));
             }
         }
 

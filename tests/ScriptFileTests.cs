@@ -40,12 +40,15 @@ namespace DalroTix.Tests
             {
                 VisualCreatorProject show = Support.SampleProject();
                 show.Script.GetCueByTime(2500).ModelName = "Lake";
+                show.Script.GetCueByTime(2500).Effects[0].SetAdditionalFieldValue("custom2", "Gold");
                 form.project = show;
                 ScriptUtilities.ExportVSDScriptFromProject(form.Log, form.project, Path.Combine(folder, "show.scx"));
                 form.NewProject();
                 form.ImportScript(Path.Combine(folder, "show.scx"));
                 AssertSameScript(show, form.project);
                 Assert.Equal("Lake", form.project.Script.GetCueByTime(2500).ModelName);
+                Assert.False(form.project.Script.GetCueByTime(2500).NewScene);
+                Assert.Equal("Gold", form.project.Script.GetCueByTime(2500).Effects[0].GetAdditionalFieldValue("custom2"));
             }
         }
 
