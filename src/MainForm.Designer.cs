@@ -507,7 +507,7 @@ namespace DalroTix
             // 
             this.rotatePositionsToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("rotatePositionsToolStripMenuItem.Image")));
             this.rotatePositionsToolStripMenuItem.Name = "rotatePositionsToolStripMenuItem";
-            this.rotatePositionsToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.R)));
+            this.rotatePositionsToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.O)));
             this.rotatePositionsToolStripMenuItem.Size = new System.Drawing.Size(186, 22);
             this.rotatePositionsToolStripMenuItem.Text = "Rotate Positions";
             this.rotatePositionsToolStripMenuItem.Click += new System.EventHandler(this.rotatePositionsToolStripMenuItem_Click);
@@ -539,7 +539,7 @@ namespace DalroTix
             this.addModelToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("addModelToolStripMenuItem.Image")));
             this.addModelToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.addModelToolStripMenuItem.Name = "addModelToolStripMenuItem";
-            this.addModelToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.M)));
+            this.addModelToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D)));
             this.addModelToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.addModelToolStripMenuItem.Text = "Add Model";
             this.addModelToolStripMenuItem.Click += new System.EventHandler(this.addModelToolStripMenuItem_Click);
@@ -680,7 +680,7 @@ namespace DalroTix
             // projectPropertiesToolStripMenuItem
             // 
             this.projectPropertiesToolStripMenuItem.Name = "projectPropertiesToolStripMenuItem";
-            this.projectPropertiesToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.P)));
+            this.projectPropertiesToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.I)));
             this.projectPropertiesToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.projectPropertiesToolStripMenuItem.Text = "Project Properties...";
             this.projectPropertiesToolStripMenuItem.Click += new System.EventHandler(this.projectPropertiesToolStripMenuItem_Click);
