@@ -24,7 +24,7 @@ namespace DalroTix
 			msgBox.richTextBox.Clear();
 			msgBox.richTextBox.AppendText(content);
 			msgBox.ShowDialog();
-
+			msgBox.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

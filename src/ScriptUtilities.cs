@@ -214,6 +214,7 @@ namespace DalroTix
 
                 excelExport = new UltraGridExcelExporter();
                 excelExport.Export(grid, outFile);
+                form.Close();
             }
 
             reader.Close();
@@ -551,6 +552,7 @@ namespace DalroTix
                     {
                         log.Error(String.Format("ExportVSDScriptFromProject: Unable to INSERT New Scene INTO database\n\t\tfieldList = {0}\n\t\tfieldValues = {1}", fieldList, fieldValues), ae);
                         MessageBox.Show("Unable to export the project script to a VSD script. Error writing new scene line." + "\n\n" + "Error = " + ae.ToString());
+                        conn.Close();
                         return;
                     }
                     row++;
@@ -696,6 +698,7 @@ namespace DalroTix
                     {
                         log.Error(String.Format("ExportVSDScriptFromProject: Unable to INSERT Cue INTO database\n\t\tfieldList = {0}\n\t\tfieldValues = {1}", fieldList, fieldValues), ae);
                         MessageBox.Show("Unable to export the project script to a VSD script. Error writing cue line."+"\n\n"+"Error = "+ae.ToString());
+                        conn.Close();
                         return;
                     }
                     row++;
@@ -733,6 +736,7 @@ namespace DalroTix
                     {
                         log.Error(String.Format("ExportVSDScriptFromProject: Unable to INSERT Beam INTO database\n\t\tfieldList = {0}\n\t\tfieldValues = {1}", fieldList, fieldValues), ae);
                         MessageBox.Show("Unable to export the project script to a VSD script. Error writing beam line."+"\n\n"+"Error = "+ae.ToString());
+                        conn.Close();
                         return;
                     }
                     row++;

@@ -466,7 +466,9 @@ namespace DalroTix
             MessageForm msgFrm = new MessageForm();
             // Widens the form by the width of the message text plus 100 pixels of margin, then
             // centres it in the primary screen's working area.
-            int msgLength = (int)msgFrm.CreateGraphics().MeasureString(message, msgFrm.Font).Width;
+            Graphics graphics = msgFrm.CreateGraphics();
+            int msgLength = (int)graphics.MeasureString(message, msgFrm.Font).Width;
+            graphics.Dispose();
             msgFrm.label.Text = message;
             msgFrm.ClientSize = new Size(100 + msgLength, msgFrm.ClientSize.Height);
             msgFrm.Location = new Point((Screen.PrimaryScreen.WorkingArea.Width - msgFrm.Size.Width) / 2, (Screen.PrimaryScreen.WorkingArea.Height - msgFrm.Size.Height) / 2);
@@ -481,7 +483,9 @@ namespace DalroTix
         public static ProgressMessageForm CreateAsyncProgressMessageForm(string message)
         {
             ProgressMessageForm msgFrm = new ProgressMessageForm();
-            int msgLength = (int)msgFrm.CreateGraphics().MeasureString(message, msgFrm.Font).Width;
+            Graphics graphics = msgFrm.CreateGraphics();
+            int msgLength = (int)graphics.MeasureString(message, msgFrm.Font).Width;
+            graphics.Dispose();
             msgFrm.label.Text = message;
             msgFrm.ClientSize = new Size(100 + msgLength, msgFrm.ClientSize.Height);
             msgFrm.Location = new Point((Screen.PrimaryScreen.WorkingArea.Width - msgFrm.Size.Width) / 2, (Screen.PrimaryScreen.WorkingArea.Height - msgFrm.Size.Height) / 2);
@@ -496,7 +500,9 @@ namespace DalroTix
         public static ProgressCancelMessageForm CreateAsyncProgressCancelMessageForm(string message)
         {
             ProgressCancelMessageForm msgFrm = new ProgressCancelMessageForm();
-            int msgLength = (int)msgFrm.CreateGraphics().MeasureString(message, msgFrm.Font).Width;
+            Graphics graphics = msgFrm.CreateGraphics();
+            int msgLength = (int)graphics.MeasureString(message, msgFrm.Font).Width;
+            graphics.Dispose();
             msgFrm.label.Text = message;
             msgFrm.ClientSize = new Size(100 + msgLength, msgFrm.ClientSize.Height);
             msgFrm.Location = new Point((Screen.PrimaryScreen.WorkingArea.Width - msgFrm.Size.Width) / 2, (Screen.PrimaryScreen.WorkingArea.Height - msgFrm.Size.Height) / 2);
@@ -850,26 +856,28 @@ namespace DalroTix
         }
 
         /// <summary>
-        /// Copies in 4096-byte blocks and overwrites any existing destination file. If an exception
-        /// is thrown, neither stream is closed here.
+        /// Copies in 4096-byte blocks and overwrites any existing destination file. Both streams
+        /// are closed, also when an exception is thrown.
         /// </summary>
         public static void CopyFile(string sourceFilename,string destFilename)
         {
-            FileStream sourceStream = new FileStream(sourceFilename,FileMode.Open);
-            FileStream destStream = new FileStream(destFilename, FileMode.Create);
-            long streamLength = sourceStream.Length;
-            byte[] buffer = new byte[4096];
-
-            // The loop ends when Read has consumed the whole source. Read may return fewer bytes
-            // than asked for, so only bytesread bytes are written each time.
-            while(sourceStream.Position < sourceStream.Length)
+            using (FileStream sourceStream = new FileStream(sourceFilename,FileMode.Open))
+            using (FileStream destStream = new FileStream(destFilename, FileMode.Create))
             {
-                int bytesread = sourceStream.Read(buffer,0,4096);
-                destStream.Write(buffer,0,bytesread);
+                long streamLength = sourceStream.Length;
+                byte[] buffer = new byte[4096];
+
+                // The loop ends when Read has consumed the whole source. Read may return fewer bytes
+                // than asked for, so only bytesread bytes are written each time.
+                while(sourceStream.Position < sourceStream.Length)
+                {
+                    int bytesread = sourceStream.Read(buffer,0,4096);
+                    destStream.Write(buffer,0,bytesread);
+                }
+                destStream.Flush();
+                destStream.Close();
+                sourceStream.Close();
             }
-            destStream.Flush();
-            destStream.Close();
-            sourceStream.Close();
         }
 
     }
