@@ -875,8 +875,6 @@ namespace DalroTix
                     destStream.Write(buffer,0,bytesread);
                 }
                 destStream.Flush();
-                destStream.Close();
-                sourceStream.Close();
             }
         }
 
