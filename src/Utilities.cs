@@ -148,7 +148,7 @@ namespace DalroTix
         {      
             int index = path.LastIndexOfAny(new char[] { '\\', '/' });
             if (index >= 0 && index < path.Length)
-                path = path.Substring(index + 1); ;
+                path = path.Substring(index + 1);
             return path;
         }
 
@@ -529,8 +529,7 @@ namespace DalroTix
             messages.messageFileName = "DalroTixMessages";
             messages.language(machineCfg.GetValue("language"));
 
-            // Entries are indexed by TOOL_TYPES values. Slot 0 stays empty, and the entry for the
-            // last tool keeps its English text because no message is loaded for it here.
+            // Entries are indexed by TOOL_TYPES values. Slot 0, the camera tool, stays empty.
             toolDescription[(int)TOOL_TYPES.POSITIONS] = messages.getMessage("positionsSelection_toolDescription");
             toolDescription[(int)TOOL_TYPES.STAGE_SIZE] = messages.getMessage("setStageSize_toolDescription");
             toolDescription[(int)TOOL_TYPES.CREATE_POSITION] = messages.getMessage("createPosition_toolDescription");
@@ -552,7 +551,7 @@ namespace DalroTix
             // Their own ToolStripMenuItem children are still visited.
             if (item.GetType() == typeof(ToolStripMenuItem))
             {
-                string s = messages.getMessage((string)item.Name);
+                string s = messages.getMessage(item.Name);
                 // A missing or empty translation shows "[unassigned]", so untranslated items are
                 // easy to spot.
                 if (s != null && s.Length > 0)
@@ -604,7 +603,7 @@ namespace DalroTix
                 if (control.GetType() == typeof(ToolStripButton))
                 {
                     ToolStripButton btn = (ToolStripButton)control;
-                    string temp = messages.getMessage((string)btn.Name);
+                    string temp = messages.getMessage(btn.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         btn.Text = temp;
@@ -635,7 +634,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(Label))
                 {
                     Label lb = (Label)collection[i];
-                    temp = messages.getMessage((string)lb.Name);
+                    temp = messages.getMessage(lb.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         lb.Text = temp;
@@ -648,7 +647,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(Button))
                 {
                     Button btn = (Button)collection[i];
-                    temp = messages.getMessage((string)btn.Name);
+                    temp = messages.getMessage(btn.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         btn.Text = temp;
@@ -661,7 +660,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(RadioButton))
                 {
                     RadioButton rbtn = (RadioButton)collection[i];
-                    temp = messages.getMessage((string)rbtn.Name);
+                    temp = messages.getMessage(rbtn.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         rbtn.Text = temp;
@@ -674,7 +673,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(Infragistics.Win.Misc.UltraLabel))
                 {
                     Infragistics.Win.Misc.UltraLabel lb = (Infragistics.Win.Misc.UltraLabel)collection[i];
-                    temp = messages.getMessage((string)lb.Name);
+                    temp = messages.getMessage(lb.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         lb.Text = temp;
@@ -687,7 +686,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(Infragistics.Win.Misc.UltraButton))
                 {
                     Infragistics.Win.Misc.UltraButton btn = (Infragistics.Win.Misc.UltraButton)collection[i];
-                    temp = messages.getMessage((string)btn.Name);
+                    temp = messages.getMessage(btn.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         btn.Text = temp;
@@ -700,7 +699,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(CheckBox))
                 {
                     CheckBox cb = (CheckBox)collection[i];
-                    temp = messages.getMessage((string)cb.Name);
+                    temp = messages.getMessage(cb.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         cb.Text = temp;
@@ -713,7 +712,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(Infragistics.Win.UltraWinEditors.UltraCheckEditor))
                 {
                     Infragistics.Win.UltraWinEditors.UltraCheckEditor cb = (Infragistics.Win.UltraWinEditors.UltraCheckEditor)collection[i];
-                    temp = messages.getMessage((string)cb.Name);
+                    temp = messages.getMessage(cb.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         cb.Text = temp;
@@ -726,7 +725,7 @@ namespace DalroTix
                 if (collection[i].GetType() == typeof(GroupBox))
                 {
                     GroupBox gb = (GroupBox)collection[i];
-                    temp = messages.getMessage((string)gb.Name);
+                    temp = messages.getMessage(gb.Name);
                     if (temp != null && temp.Length > 0)
                     {
                         gb.Text = temp;
@@ -864,14 +863,13 @@ namespace DalroTix
             using (FileStream sourceStream = new FileStream(sourceFilename,FileMode.Open))
             using (FileStream destStream = new FileStream(destFilename, FileMode.Create))
             {
-                long streamLength = sourceStream.Length;
                 byte[] buffer = new byte[4096];
 
                 // The loop ends when Read has consumed the whole source. Read may return fewer bytes
                 // than asked for, so only bytesread bytes are written each time.
                 while(sourceStream.Position < sourceStream.Length)
                 {
-                    int bytesread = sourceStream.Read(buffer,0,4096);
+                    int bytesread = sourceStream.Read(buffer,0,buffer.Length);
                     destStream.Write(buffer,0,bytesread);
                 }
                 destStream.Flush();
