@@ -11,8 +11,6 @@ namespace DalroTix
 {
 	public class CueListForm : Form
 	{
-		//Declaration code
-
 		public MainForm mainForm;
 
 		private IContainer components;
@@ -216,24 +214,20 @@ namespace DalroTix
 					row.Cells["CAL_field"].Value = effect.Caliber.ToString();
 				    row.Cells["DUR_field"].Value = Utilities.GetScriptDurationFromMillis(effect.Duration).ToString();
 
-					string stringNewPan = "";
 					string stringPan = "";
-					string stringNewTilt = "";
 					string stringTilt = "";
 					// Builds dash-separated pan and tilt lists, for example angles (10,20) and
 					// (30,40) give "10-30" and "20-40". With no angles both cells stay empty.
 					for (int i3 = 0; i3 < effect.AngleCount; i3++)
 					{
-						stringNewPan = stringPan + effect.Angles[i3].Pan;
-						stringNewTilt = stringTilt + effect.Angles[i3].Tilt;
+						stringPan += effect.Angles[i3].Pan;
+						stringTilt += effect.Angles[i3].Tilt;
 
 						if (i3 != effect.AngleCount - 1)
 						{
-							stringNewPan += "-";
-							stringNewTilt += "-";
+							stringPan += "-";
+							stringTilt += "-";
 						}
-						stringPan = stringNewPan;
-						stringTilt = stringNewTilt;
 					}
 					row.Cells["PAN_field"].Value = stringPan;
 					row.Cells["TILT_field"].Value = stringTilt;
@@ -310,51 +304,51 @@ namespace DalroTix
 		
 		private void export_button_Click(object sender, EventArgs e)
 		{
-			string filter = "Visual Show Director Viewer Script files (*.chr)|*.chr";
-			filter = filter + "|Excel files (*.xls)|*.xls";
-			filter = filter + "|Fire One (*.fir)|*.fir";
-			filter = filter + "|Pyroleda Script Files (*.shw)|*.shw";
-			filter = filter + "|Galaxis Script Files (*.gs2)|*.gs2";
-			filter = filter + "|Explo Script Files (*.shw)|*.shw";
-			filter = filter + "|Cobra 18r2 Script Files (*.csv)|*.csv";
-			filter = filter + "|fireTEK Script File (*.csv)|*.csv";
-			filter = filter + "|Pyromac Script File (*.txt)|*.txt";
+			string filter = Utilities.creatorCHRFilter;
+			filter = filter + "|" + Utilities.creatorXLSFilter;
+			filter = filter + "|" + Utilities.creatorFIREONEFilter;
+			filter = filter + "|" + Utilities.creatorPyroledaFilter;
+			filter = filter + "|" + Utilities.creatorGalaxisFilter;
+			filter = filter + "|" + Utilities.creatorExploFilter;
+			filter = filter + "|" + Utilities.creatorCobraFilter;
+			filter = filter + "|" + Utilities.creatorFireTEKFilter;
+			filter = filter + "|" + Utilities.creatorPyromacFilter;
 
 			SaveFileDialog saveDialog = new SaveFileDialog();
 			saveDialog.Filter = filter;
 			if(saveDialog.ShowDialog() == DialogResult.OK)
 			{
-				string answer = saveDialog.FileName;
+				string filename = saveDialog.FileName;
 				// FilterIndex is 1-based and follows the order of the filter string above.
 				// Reordering or inserting a filter entry means renumbering these cases.
 				switch(saveDialog.FilterIndex)
 				{
 					case 1:
-						ScriptUtilities.ExportCHRScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportCHRScriptFromProject(mainForm.project, filename);
 						break;
 					case 2:
-                        ScriptUtilities.ExportXLSScriptFromProject(mainForm.Log, mainForm.project, answer);
+                        ScriptUtilities.ExportXLSScriptFromProject(mainForm.Log, mainForm.project, filename);
                         break;
 					case 3:
-						ScriptUtilities.ExportFireOneScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportFireOneScriptFromProject(mainForm.project, filename);
 						break;
 					case 4:
-						ScriptUtilities.ExportPyroledaScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportPyroledaScriptFromProject(mainForm.project, filename);
 						break;
 					case 5:
-						ScriptUtilities.ExportGalaxisScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportGalaxisScriptFromProject(mainForm.project, filename);
 						break;
 					case 6:
-						ScriptUtilities.ExportExploScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportExploScriptFromProject(mainForm.project, filename);
 						break;
 					case 7:
-						ScriptUtilities.ExportCobraScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportCobraScriptFromProject(mainForm.project, filename);
 						break;
 					case 8:
-						ScriptUtilities.ExportFireTEKScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportFireTEKScriptFromProject(mainForm.project, filename);
 						break;
 					case 9:
-						ScriptUtilities.ExportPyromacScriptFromProject(mainForm.project, answer);
+						ScriptUtilities.ExportPyromacScriptFromProject(mainForm.project, filename);
 						break;
 				}
 				// Shown after every OK, including when no case matched.
