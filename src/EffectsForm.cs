@@ -46,7 +46,7 @@ namespace DalroTix
             if (index >= 0)
             {
                 this.shells_listBox.SelectedIndex = index;
-                this.shells_listBox.DoDragDrop((string)this.shells_listBox.Items[index], DragDropEffects.Copy);
+                this.shells_listBox.DoDragDrop(this.shells_listBox.Items[index], DragDropEffects.Copy);
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using VSDSupport.VisualCreator;
-using DalroTix;
 using System.IO;
 
 namespace DalroTix
@@ -31,26 +30,25 @@ namespace DalroTix
             writer.Write((byte)'t');
             writer.Write((byte)' ');
             // The fmt chunk is 16 bytes long, and format 1 is uncompressed PCM.
-            writer.Write((Int32)16);
+            writer.Write(16);
             writer.Write((Int16)1);
             writer.Write((Int16)waveform.WaveformChannelCount);
-            writer.Write((Int32)waveform.WaveformFrequency);
+            writer.Write(waveform.WaveformFrequency);
             Int32 byteRate = waveform.WaveformFrequency * waveform.WaveformChannelCount * 2;
-            writer.Write((Int32)byteRate);
+            writer.Write(byteRate);
             Int16 blockAlign = (Int16)(waveform.WaveformChannelCount * 2);
-            writer.Write((Int16)blockAlign);
+            writer.Write(blockAlign);
             writer.Write((Int16)16);
             writer.Write((byte)'d');
             writer.Write((byte)'a');
             writer.Write((byte)'t');
             writer.Write((byte)'a');
             Int32 dataSize = waveform.WaveformLength;
-            writer.Write((Int32)dataSize*2);
+            writer.Write(dataSize*2);
             for (Int32 i = 0; i < dataSize; i++)
             {
-                // Each sample is cast to Int16. Samples are written in order, so multichannel data
-                // must already be interleaved.
-                writer.Write((Int16)waveform[i]);
+                // Samples are written in order, so multichannel data must already be interleaved.
+                writer.Write(waveform[i]);
             }
             writer.Flush();
             writer.Close();
