@@ -6,7 +6,7 @@ namespace DalroTix
 	{
 		private System.ComponentModel.IContainer components;
 		private RichTextBox richTextBox;
-		private Button button1;
+		private Button close_button;
 
 		public DebugMessageBox()
 		{
@@ -40,7 +40,7 @@ namespace DalroTix
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DebugMessageBox));
 			this.richTextBox = new System.Windows.Forms.RichTextBox();
-			this.button1 = new System.Windows.Forms.Button();
+			this.close_button = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// richTextBox
@@ -51,20 +51,20 @@ namespace DalroTix
 			this.richTextBox.TabIndex = 0;
 			this.richTextBox.Text = "";
 			// 
-			// button1
+			// close_button
 			// 
-			this.button1.DialogResult = DialogResult.OK;
-			this.button1.Location = new System.Drawing.Point(117, 152);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 23);
-			this.button1.TabIndex = 1;
-			this.button1.Text = "Close";
-			this.button1.UseVisualStyleBackColor = true;
+			this.close_button.DialogResult = DialogResult.OK;
+			this.close_button.Location = new System.Drawing.Point(117, 152);
+			this.close_button.Name = "close_button";
+			this.close_button.Size = new System.Drawing.Size(75, 23);
+			this.close_button.TabIndex = 1;
+			this.close_button.Text = "Close";
+			this.close_button.UseVisualStyleBackColor = true;
 			// 
 			// DebugMessageBox
 			// 
 			this.ClientSize = new System.Drawing.Size(301, 181);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.close_button);
 			this.Controls.Add(this.richTextBox);
 			this.Font = new System.Drawing.Font("Arial Unicode MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
