@@ -874,243 +874,243 @@ namespace DalroTix
                         CheckForColumn(reader, "CAL") &&
                         reader["POS"].ToString().Length > 0 &&
                         !(CheckForColumn(reader, "BEAM") && reader["BEAM"].ToString().StartsWith("beam(")))
-                                                                                        {
-                                                                                            VisualScriptCueEffect effect = new VisualScriptCueEffect();
+                    {
+                        VisualScriptCueEffect effect = new VisualScriptCueEffect();
 
-                                                                                            if (CheckForColumn(reader, "EFFECT DESCRIPTION"))
-                                                                                                effect.EffectDescription = reader["EFFECT DESCRIPTION"].ToString();
+                        if (CheckForColumn(reader, "EFFECT DESCRIPTION"))
+                            effect.EffectDescription = reader["EFFECT DESCRIPTION"].ToString();
 
-                                                                                            if (CheckForColumn(reader, "REF"))
-                                                                                                effect.EffectRef = reader["REF"].ToString();
+                        if (CheckForColumn(reader, "REF"))
+                            effect.EffectRef = reader["REF"].ToString();
 
-                                                                                            String visReference = reader["VISUALREFERENCE"].ToString();
-                                                                                            String panString = reader["PAN"].ToString();
-                                                                                            String tiltString = reader["TILT"].ToString();
-                                                                                            String positionName = reader["POS"].ToString();
-                                                                                            int dur = General.ToInt32(reader["DUR"].ToString());
-                                                                                            int cal = General.ToInt32(reader["CAL"].ToString());
+                        String visReference = reader["VISUALREFERENCE"].ToString();
+                        String panString = reader["PAN"].ToString();
+                        String tiltString = reader["TILT"].ToString();
+                        String positionName = reader["POS"].ToString();
+                        int dur = General.ToInt32(reader["DUR"].ToString());
+                        int cal = General.ToInt32(reader["CAL"].ToString());
 
-                                                                                            // When one list of angles is shorter than the other,
-                                                                                            // its last angle is repeated. For example, pan
-                                                                                            // "10-20-30" with tilt "5" gives (10,5), (20,5),
-                                                                                            // (30,5). An empty list counts as a single 0.
-                                                                                            if (panString.Length > 0 || tiltString.Length > 0)
-                                                                                            {
-                                                                                                String[] panAry, tiltAry;
-                                                                                                int effectFan;
-                                                                                                int pAng, tAng;
+                        // When one list of angles is shorter than the other,
+                        // its last angle is repeated. For example, pan
+                        // "10-20-30" with tilt "5" gives (10,5), (20,5),
+                        // (30,5). An empty list counts as a single 0.
+                        if (panString.Length > 0 || tiltString.Length > 0)
+                        {
+                            String[] panAry, tiltAry;
+                            int effectFan;
+                            int pAng, tAng;
 
-                                                                                                if (panString.Length > 0)
-                                                                                                    panAry = panString.Split(new String[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
-                                                                                                else
-                                                                                                    panAry = (new String[] { "0" });
+                            if (panString.Length > 0)
+                                panAry = panString.Split(new String[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                            else
+                                panAry = (new String[] { "0" });
 
-                                                                                                if (tiltString.Length > 0)
-                                                                                                    tiltAry = tiltString.Split(new String[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
-                                                                                                else
-                                                                                                    tiltAry = (new String[] { "0" });
+                            if (tiltString.Length > 0)
+                                tiltAry = tiltString.Split(new String[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                            else
+                                tiltAry = (new String[] { "0" });
 
-                                                                                                effectFan = panAry.Length;
-                                                                                                if (tiltAry.Length > effectFan)
-                                                                                                    effectFan = tiltAry.Length;
-                                                                                                for (int i = 0; i < effectFan; i++)
-                                                                                                {
-                                                                                                    if (i < panAry.Length)
-                                                                                                        pAng = General.ToInt32(panAry[i]);
-                                                                                                    else
-                                                                                                        pAng = General.ToInt32(panAry[panAry.Length - 1]);
-                                                                                                    if (i < tiltAry.Length)
-                                                                                                        tAng = General.ToInt32(tiltAry[i]);
-                                                                                                    else
-                                                                                                        tAng = General.ToInt32(tiltAry[tiltAry.Length - 1]);
+                            effectFan = panAry.Length;
+                            if (tiltAry.Length > effectFan)
+                                effectFan = tiltAry.Length;
+                            for (int i = 0; i < effectFan; i++)
+                            {
+                                if (i < panAry.Length)
+                                    pAng = General.ToInt32(panAry[i]);
+                                else
+                                    pAng = General.ToInt32(panAry[panAry.Length - 1]);
+                                if (i < tiltAry.Length)
+                                    tAng = General.ToInt32(tiltAry[i]);
+                                else
+                                    tAng = General.ToInt32(tiltAry[tiltAry.Length - 1]);
 
-                                                                                                    effect.AddAngles(pAng, tAng);
-                                                                                                }
-                                                                                            }
+                                effect.AddAngles(pAng, tAng);
+                            }
+                        }
 
-                                                                                            // A duration of 0 or less leaves the effect's
-                                                                                            // default duration in place.
-                                                                                            if (dur > 0)
-                                                                                                effect.Duration = Utilities.GetMillisFromScriptDuration(dur);
+                        // A duration of 0 or less leaves the effect's
+                        // default duration in place.
+                        if (dur > 0)
+                            effect.Duration = Utilities.GetMillisFromScriptDuration(dur);
 
-                                                                                            if (positionName.Length > 0)
-                                                                                                effect.PositionName = positionName;
+                        if (positionName.Length > 0)
+                            effect.PositionName = positionName;
 
-                                                                                            // Import Visual Reference
-                                                                                            if (visReference.StartsWith("shoot("))
-                                                                                            {
-                                                                                                effect.Caliber = CreatorVisualReference.GetCaliberFromVisualReference(visReference);
-                                                                                                effect.ColorString = CreatorVisualReference.GetColorStringFromVisualReference(visReference);
-                                                                                                effect.EffectName = CreatorVisualReference.GetEffectNameFromVisualReference(visReference);
-                                                                                                effect.Height = CreatorVisualReference.GetHeightFromVisualReference(visReference);
-                                                                                                
-                                                                                                // Take the caliber because effect height field is empty for CHR firework/cobra script files, use size
-                                                                                                if (effect.Height == 0)
-                                                                                                effect.Height = effect.Caliber;
-                                                                                            }
+                        // Import Visual Reference
+                        if (visReference.StartsWith("shoot("))
+                        {
+                            effect.Caliber = CreatorVisualReference.GetCaliberFromVisualReference(visReference);
+                            effect.ColorString = CreatorVisualReference.GetColorStringFromVisualReference(visReference);
+                            effect.EffectName = CreatorVisualReference.GetEffectNameFromVisualReference(visReference);
+                            effect.Height = CreatorVisualReference.GetHeightFromVisualReference(visReference);
+                            
+                            // Take the caliber because effect height field is empty for CHR firework/cobra script files, use size
+                            if (effect.Height == 0)
+                            effect.Height = effect.Caliber;
+                        }
 
-                                                                                            // Override with calibre and effect height from script if column exists
-                                                                                            if (cal > 0)
-                                                                                            {
-                                                                                                effect.Caliber = cal;
+                        // Override with calibre and effect height from script if column exists
+                        if (cal > 0)
+                        {
+                            effect.Caliber = cal;
 
-                                                                                                // Take the  caliber if effect height is empty, use size from script
-                                                                                                if (effect.Height == 0)
-                                                                                                effect.Height = cal;
-                                                                                                
-                                                                                            }
+                            // Take the  caliber if effect height is empty, use size from script
+                            if (effect.Height == 0)
+                            effect.Height = cal;
+                            
+                        }
 
-                                                                                            // VISUALREFERENCE
-                                                                                            if (CheckForColumn(reader, "visualreference"))
-                                                                                                effect.SetAdditionalFieldValue("visualreference", reader["visualreference"].ToString());
+                        // VISUALREFERENCE
+                        if (CheckForColumn(reader, "visualreference"))
+                            effect.SetAdditionalFieldValue("visualreference", reader["visualreference"].ToString());
 
-                                                                                            // PAN
-                                                                                            if (CheckForColumn(reader, "pan"))
-                                                                                                effect.SetAdditionalFieldValue("pan", reader["pan"].ToString());
+                        // PAN
+                        if (CheckForColumn(reader, "pan"))
+                            effect.SetAdditionalFieldValue("pan", reader["pan"].ToString());
 
-                                                                                            // TILT
-                                                                                            if (CheckForColumn(reader, "tilt"))
-                                                                                                effect.SetAdditionalFieldValue("tilt", reader["tilt"].ToString());
+                        // TILT
+                        if (CheckForColumn(reader, "tilt"))
+                            effect.SetAdditionalFieldValue("tilt", reader["tilt"].ToString());
 
-                                                                                            // POS
-                                                                                            if (CheckForColumn(reader, "pos"))
-                                                                                                effect.SetAdditionalFieldValue("pos", reader["pos"].ToString());
+                        // POS
+                        if (CheckForColumn(reader, "pos"))
+                            effect.SetAdditionalFieldValue("pos", reader["pos"].ToString());
 
-                                                                                            // QTY
-                                                                                            if (CheckForColumn(reader, "qty"))
-                                                                                                effect.SetAdditionalFieldValue("qty", reader["qty"].ToString());
+                        // QTY
+                        if (CheckForColumn(reader, "qty"))
+                            effect.SetAdditionalFieldValue("qty", reader["qty"].ToString());
 
-                                                                                            // DUR
-                                                                                            if (CheckForColumn(reader, "dur"))
-                                                                                                effect.SetAdditionalFieldValue("dur", reader["dur"].ToString());
+                        // DUR
+                        if (CheckForColumn(reader, "dur"))
+                            effect.SetAdditionalFieldValue("dur", reader["dur"].ToString());
 
-                                                                                            // CAL
-                                                                                            if (CheckForColumn(reader, "cal"))
-                                                                                                effect.SetAdditionalFieldValue("cal", reader["cal"].ToString());
+                        // CAL
+                        if (CheckForColumn(reader, "cal"))
+                            effect.SetAdditionalFieldValue("cal", reader["cal"].ToString());
 
-                                                                                            // REF
-                                                                                            if (CheckForColumn(reader, "ref"))
-                                                                                                effect.SetAdditionalFieldValue("ref", reader["ref"].ToString());
+                        // REF
+                        if (CheckForColumn(reader, "ref"))
+                            effect.SetAdditionalFieldValue("ref", reader["ref"].ToString());
 
-                                                                                            // EFFECT DESCRIPTION
-                                                                                            if (CheckForColumn(reader, "effect description"))
-                                                                                                effect.SetAdditionalFieldValue("effectdescription", reader["effect description"].ToString());
+                        // EFFECT DESCRIPTION
+                        if (CheckForColumn(reader, "effect description"))
+                            effect.SetAdditionalFieldValue("effectdescription", reader["effect description"].ToString());
 
-                                                                                            // ADDR
-                                                                                            if (CheckForColumn(reader, "addr"))
-                                                                                                effect.SetAdditionalFieldValue("addr", reader["addr"].ToString());
+                        // ADDR
+                        if (CheckForColumn(reader, "addr"))
+                            effect.SetAdditionalFieldValue("addr", reader["addr"].ToString());
 
-                                                                                            // CGHZ
-                                                                                            if (CheckForColumn(reader, "cghz"))
-                                                                                                effect.SetAdditionalFieldValue("cghz", reader["cghz"].ToString());
+                        // CGHZ
+                        if (CheckForColumn(reader, "cghz"))
+                            effect.SetAdditionalFieldValue("cghz", reader["cghz"].ToString());
 
-                                                                                            // ANGLE
-                                                                                            if (CheckForColumn(reader, "angle"))
-                                                                                                effect.SetAdditionalFieldValue("angle", reader["angle"].ToString());
+                        // ANGLE
+                        if (CheckForColumn(reader, "angle"))
+                            effect.SetAdditionalFieldValue("angle", reader["angle"].ToString());
 
-                                                                                            // MFG
-                                                                                            if (CheckForColumn(reader, "mfg"))
-                                                                                                effect.SetAdditionalFieldValue("mfg", reader["mfg"].ToString());
+                        // MFG
+                        if (CheckForColumn(reader, "mfg"))
+                            effect.SetAdditionalFieldValue("mfg", reader["mfg"].ToString());
 
-                                                                                            // MAGAZINE
-                                                                                            if (CheckForColumn(reader, "magazine"))
-                                                                                                effect.SetAdditionalFieldValue("magazine", reader["magazine"].ToString());
+                        // MAGAZINE
+                        if (CheckForColumn(reader, "magazine"))
+                            effect.SetAdditionalFieldValue("magazine", reader["magazine"].ToString());
 
-                                                                                            // PRICE1
-                                                                                            if (CheckForColumn(reader, "price1"))
-                                                                                                effect.SetAdditionalFieldValue("price1", reader["price1"].ToString());
+                        // PRICE1
+                        if (CheckForColumn(reader, "price1"))
+                            effect.SetAdditionalFieldValue("price1", reader["price1"].ToString());
 
-                                                                                            // PRICE2
-                                                                                            if (CheckForColumn(reader, "price2"))
-                                                                                                effect.SetAdditionalFieldValue("price2", reader["price2"].ToString());
+                        // PRICE2
+                        if (CheckForColumn(reader, "price2"))
+                            effect.SetAdditionalFieldValue("price2", reader["price2"].ToString());
 
-                                                                                            // PRICE3
-                                                                                            if (CheckForColumn(reader, "price3"))
-                                                                                                effect.SetAdditionalFieldValue("price3", reader["price3"].ToString());
+                        // PRICE3
+                        if (CheckForColumn(reader, "price3"))
+                            effect.SetAdditionalFieldValue("price3", reader["price3"].ToString());
 
-                                                                                            // CONTROL
-                                                                                            if (CheckForColumn(reader, "control"))
-                                                                                                effect.SetAdditionalFieldValue("control", reader["control"].ToString());
+                        // CONTROL
+                        if (CheckForColumn(reader, "control"))
+                            effect.SetAdditionalFieldValue("control", reader["control"].ToString());
 
-                                                                                            // CUSTOM1..8
-                                                                                            if (CheckForColumn(reader, "custom1"))
-                                                                                                effect.SetAdditionalFieldValue("custom1", reader["custom1"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom2"))
-                                                                                                effect.SetAdditionalFieldValue("custom2", reader["custom2"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom3"))
-                                                                                                effect.SetAdditionalFieldValue("custom3", reader["custom3"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom4"))
-                                                                                                effect.SetAdditionalFieldValue("custom4", reader["custom4"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom5"))
-                                                                                                effect.SetAdditionalFieldValue("custom5", reader["custom5"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom6"))
-                                                                                                effect.SetAdditionalFieldValue("custom6", reader["custom6"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom7"))
-                                                                                                effect.SetAdditionalFieldValue("custom7", reader["custom7"].ToString());
-                                                                                            if (CheckForColumn(reader, "custom8"))
-                                                                                                effect.SetAdditionalFieldValue("custom8", reader["custom8"].ToString());
+                        // CUSTOM1..8
+                        if (CheckForColumn(reader, "custom1"))
+                            effect.SetAdditionalFieldValue("custom1", reader["custom1"].ToString());
+                        if (CheckForColumn(reader, "custom2"))
+                            effect.SetAdditionalFieldValue("custom2", reader["custom2"].ToString());
+                        if (CheckForColumn(reader, "custom3"))
+                            effect.SetAdditionalFieldValue("custom3", reader["custom3"].ToString());
+                        if (CheckForColumn(reader, "custom4"))
+                            effect.SetAdditionalFieldValue("custom4", reader["custom4"].ToString());
+                        if (CheckForColumn(reader, "custom5"))
+                            effect.SetAdditionalFieldValue("custom5", reader["custom5"].ToString());
+                        if (CheckForColumn(reader, "custom6"))
+                            effect.SetAdditionalFieldValue("custom6", reader["custom6"].ToString());
+                        if (CheckForColumn(reader, "custom7"))
+                            effect.SetAdditionalFieldValue("custom7", reader["custom7"].ToString());
+                        if (CheckForColumn(reader, "custom8"))
+                            effect.SetAdditionalFieldValue("custom8", reader["custom8"].ToString());
 
-                                                                                            // EVENT DESCRIPTION
-                                                                                            if (CheckForColumn(reader, "event description"))
-                                                                                                effect.SetAdditionalFieldValue("eventdescription", reader["event description"].ToString());
+                        // EVENT DESCRIPTION
+                        if (CheckForColumn(reader, "event description"))
+                            effect.SetAdditionalFieldValue("eventdescription", reader["event description"].ToString());
 
-                                                                                            // GROUP
-                                                                                            if (CheckForColumn(reader, "group"))
-                                                                                                effect.SetAdditionalFieldValue("group", reader["group"].ToString());
+                        // GROUP
+                        if (CheckForColumn(reader, "group"))
+                            effect.SetAdditionalFieldValue("group", reader["group"].ToString());
 
-                                                                                            // LOCK1..8
-                                                                                            if (CheckForColumn(reader, "lock1"))
-                                                                                                effect.SetAdditionalFieldValue("lock1", reader["lock1"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock2"))
-                                                                                                effect.SetAdditionalFieldValue("lock2", reader["lock2"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock3"))
-                                                                                                effect.SetAdditionalFieldValue("lock3", reader["lock3"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock4"))
-                                                                                                effect.SetAdditionalFieldValue("lock4", reader["lock4"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock5"))
-                                                                                                effect.SetAdditionalFieldValue("lock5", reader["lock5"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock6"))
-                                                                                                effect.SetAdditionalFieldValue("lock6", reader["lock6"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock7"))
-                                                                                                effect.SetAdditionalFieldValue("lock7", reader["lock7"].ToString());
-                                                                                            if (CheckForColumn(reader, "lock8"))
-                                                                                                effect.SetAdditionalFieldValue("lock8", reader["lock8"].ToString());
+                        // LOCK1..8
+                        if (CheckForColumn(reader, "lock1"))
+                            effect.SetAdditionalFieldValue("lock1", reader["lock1"].ToString());
+                        if (CheckForColumn(reader, "lock2"))
+                            effect.SetAdditionalFieldValue("lock2", reader["lock2"].ToString());
+                        if (CheckForColumn(reader, "lock3"))
+                            effect.SetAdditionalFieldValue("lock3", reader["lock3"].ToString());
+                        if (CheckForColumn(reader, "lock4"))
+                            effect.SetAdditionalFieldValue("lock4", reader["lock4"].ToString());
+                        if (CheckForColumn(reader, "lock5"))
+                            effect.SetAdditionalFieldValue("lock5", reader["lock5"].ToString());
+                        if (CheckForColumn(reader, "lock6"))
+                            effect.SetAdditionalFieldValue("lock6", reader["lock6"].ToString());
+                        if (CheckForColumn(reader, "lock7"))
+                            effect.SetAdditionalFieldValue("lock7", reader["lock7"].ToString());
+                        if (CheckForColumn(reader, "lock8"))
+                            effect.SetAdditionalFieldValue("lock8", reader["lock8"].ToString());
 
-                                                                                            // MACRO
-                                                                                            if (CheckForColumn(reader, "macro"))
-                                                                                                effect.SetAdditionalFieldValue("macro", reader["macro"].ToString());
+                        // MACRO
+                        if (CheckForColumn(reader, "macro"))
+                            effect.SetAdditionalFieldValue("macro", reader["macro"].ToString());
 
-                                                                                            // MODE
-                                                                                            if (CheckForColumn(reader, "mode"))
-                                                                                                effect.SetAdditionalFieldValue("mode", reader["mode"].ToString());
+                        // MODE
+                        if (CheckForColumn(reader, "mode"))
+                            effect.SetAdditionalFieldValue("mode", reader["mode"].ToString());
 
-                                                                                            // MODULE
-                                                                                            if (CheckForColumn(reader, "module"))
-                                                                                                effect.SetAdditionalFieldValue("module", reader["module"].ToString());
+                        // MODULE
+                        if (CheckForColumn(reader, "module"))
+                            effect.SetAdditionalFieldValue("module", reader["module"].ToString());
 
-                                                                                            // OBJECT
-                                                                                            if (CheckForColumn(reader, "object"))
-                                                                                                effect.SetAdditionalFieldValue("object", reader["object"].ToString());
+                        // OBJECT
+                        if (CheckForColumn(reader, "object"))
+                            effect.SetAdditionalFieldValue("object", reader["object"].ToString());
 
-                                                                                            // PFT
-                                                                                            if (CheckForColumn(reader, "pft"))
-                                                                                                effect.SetAdditionalFieldValue("pft", reader["pft"].ToString());
+                        // PFT
+                        if (CheckForColumn(reader, "pft"))
+                            effect.SetAdditionalFieldValue("pft", reader["pft"].ToString());
 
-                                                                                            // PICTURELINK
-                                                                                            if (CheckForColumn(reader, "picturelink"))
-                                                                                                effect.SetAdditionalFieldValue("picturelink", reader["picturelink"].ToString());
+                        // PICTURELINK
+                        if (CheckForColumn(reader, "picturelink"))
+                            effect.SetAdditionalFieldValue("picturelink", reader["picturelink"].ToString());
 
-                                                                                            // PIN
-                                                                                            if (CheckForColumn(reader, "pin"))
-                                                                                                effect.SetAdditionalFieldValue("pin", reader["pin"].ToString());
+                        // PIN
+                        if (CheckForColumn(reader, "pin"))
+                            effect.SetAdditionalFieldValue("pin", reader["pin"].ToString());
 
-                                                                                            // TABLE
-                                                                                            if (CheckForColumn(reader, "table"))
-                                                                                                effect.SetAdditionalFieldValue("table", reader["table"].ToString());
+                        // TABLE
+                        if (CheckForColumn(reader, "table"))
+                            effect.SetAdditionalFieldValue("table", reader["table"].ToString());
 
-                                                                                            // VIDEOLINK
-                                                                                            if (CheckForColumn(reader, "videolink"))
-                                                                                                effect.SetAdditionalFieldValue("videolink", reader["videolink"].ToString());
+                        // VIDEOLINK
+                        if (CheckForColumn(reader, "videolink"))
+                            effect.SetAdditionalFieldValue("videolink", reader["videolink"].ToString());
 
                         cue.Effects.Add(effect);
                     }
