@@ -107,7 +107,7 @@ namespace DalroTix
 
 			// NEXT is the gap to the following cue's time. The last cue has no follower and gets
 			// 00:00:00. Frames are computed but NEXT does not show them.
-			Utilities.GetHHMMSSFF(index != script.CueCount - 1 ? script.Cues[index + 1].Time - cue.Time : 0, out int newHours, out int newMinutes, out int newSeconds, out int newFrames);
+			Utilities.GetHHMMSSFF(index != script.CueCount - 1 ? script.Cues[index + 1].Time - cue.Time : 0, out int nextHours, out int nextMinutes, out int nextSeconds, out int nextFrames);
 
 			row.Cells["CUE_field"].Value = index.ToString();
 			// TIME packs the four parts into one integer, one byte each with frames lowest, so
@@ -118,7 +118,7 @@ namespace DalroTix
 			row.Cells["MM_field"].Value = minutes.ToString("D2");
 			row.Cells["SS_field"].Value = seconds.ToString("D2");
 			row.Cells["FF_field"].Value = frames.ToString("D2");
-			row.Cells["NEXT_field"].Value = newHours.ToString("D2") + ":" + newMinutes.ToString("D2") + ":" + newSeconds.ToString("D2");
+			row.Cells["NEXT_field"].Value = nextHours.ToString("D2") + ":" + nextMinutes.ToString("D2") + ":" + nextSeconds.ToString("D2");
 			row.Cells["EventDescription_field"].Value = "";
 			row.Cells["PFT_field"].Value = "0";
 			row.Cells["ADDR_field"].Value = "0";
